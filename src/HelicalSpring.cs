@@ -119,7 +119,7 @@ protected double calcuParser(string expression, double numTurn) {
     mParser.actExecuteExpression(mDa, MaterialDat.mDw, numTurn, expression);
 
     // 解析エラーがあった場合は、例外を投げる
-    if (mParser.prStatus != Parser.parseStatus.parseOK) {
+    if (mParser.prStatus != Parser.StatusCode.Success) {
         // A parse failure surfaces as a plain Exception carrying the parser's message.
         throw new Exception(mParser.getMessage());
     }

@@ -127,7 +127,7 @@ private void formViewer_Shown(object sender, EventArgs e) {
     var arTxt = File.ReadAllLines(mCalcuChartPath, Encoding.UTF8);
     var str = "";
     string s1, s2, s3;
-    XmlFile.getProcessingStylesheetText(out s1, out s2, out s3);
+    XmlFile.getProcessingStylesheetText(out s1, out s2, out s3, "");
 
     for (int i = 0; i < arTxt.Length; i++) {
         if (arTxt[i].Contains(s1) && arTxt[i].Contains(s2) && arTxt[i].Contains(s3) && arTxt[i] != "") {
@@ -262,7 +262,7 @@ private void buttonXmlSave_Click(object sender, EventArgs e) {
         this.Cursor = Cursors.Default;
         string s = saveFileDialog1.FileName;
         // The folder is remembered for the next dialog even when the copy failed.
-        int ei = s.LastIndexOf("\\");
+        int ei = s.LastIndexOfAny(new[] { '\\', '/' });
         s = s.Substring(0, ei);
         mDefaultFolder = s;
     }
@@ -353,9 +353,9 @@ internal void setDefaultFolderName(string path) {
 internal void setOpenFileName(string path) {
 
 
-    // The path must contain a backslash. For example, "C:\d\a.xml" gives the name "a.xml" and the
+    // The path must contain a path separator. For example, "C:\d\a.xml" gives the name "a.xml" and the
     // folder "C:\d".
-    int i = path.LastIndexOf("\\");
+    int i = path.LastIndexOfAny(new[] { '\\', '/' });
     mOpenFileName = path.Substring(i + 1);
     mDefaultFolder = path.Substring(0, i);
 

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SpringCalculate2.Tests
+{
+    /// <summary>
+    /// Runs the program's own handlers on forms created under Xvfb. Message boxes the program
+    /// shows are closed as they open and their texts are kept, so that no test waits on a click.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        internal static object Call(object target, string method, params object[] args)
+        {
+            var type = target as Type ?? target.GetType();
+            var m = type.GetMethods(All).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(target is Type ? null : target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        internal static List<string> Click(object form, string handler)
+        {
+            return Messages(() => Call(form, handler, form, EventArgs.Empty));
+        }
+
+        internal static T Get<T>(object target, string field)
+        {
+            var type = target as Type ?? target.GetType();
+            return (T)type.GetField(field, All).GetValue(target is Type ? null : target);
+        }
+
+        internal static void Set(object target, string property, object value)
+        {
+            target.GetType().GetProperty(property, All).SetValue(target, value);
+        }
+
+        /// <summary>Runs action and gives back the texts of the message boxes it showed.</summary>
+        internal static List<string> Messages(Action action)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name != "MessageBoxForm") continue;
+                        var field = f.GetType().GetField("msgbox_text", All);
+                        texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+                Application.DoEvents();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// The main window as the program starts it, on the settings' defaults. The runner's own
+        /// command line names its test dll, which the start refuses as a .spr2 file.
+        /// </summary>
+        internal static formMain StartMain()
+        {
+            // A new process starts with empty material tables; MaterialGro keeps them static.
+            Properties.Settings.Default.Reset();
+            MaterialGro.mDataTableMateGroup.Rows.Clear();
+            MaterialGro.mDataTableMateName.Rows.Clear();
+            MaterialGro.mDataTableMateDia.Rows.Clear();
+            var form = new formMain();
+            var messages = Messages(() => { form.Show(); Application.DoEvents(); });
+            Xunit.Assert.Equal(new[] { "未知のファイル拡張子です。" }, messages);
+            return form;
+        }
+
+        internal static DataGridView Grid(formMain form)
+        {
+            return Get<DataGridView>(form, "dataGridView1");
+        }
+
+        internal static void SelectTab(formMain form, string tabPage)
+        {
+            Get<TabControl>(form, "tabControlSprType").SelectedTab = Get<TabPage>(form, tabPage);
+        }
+    }
+}
