@@ -57,10 +57,10 @@ namespace SpringCalculate2
         {
             //filePathからファイル名を取り出す(チェック用)
             string fileName = filePath;
-            int startIndex = fileName.LastIndexOf("\\");
+            int startIndex = fileName.LastIndexOfAny(new[] { '\\', '/' });
             fileName = fileName.Substring(startIndex + 1);
             startIndex = fileName.LastIndexOf(".");
-            // Takes the name between the last backslash and the last dot, so "C:\\d\\steel.xml"
+            // Takes the name between the last path separator and the last dot, so "C:\\d\\steel.xml"
             // becomes "steel". This is compared with the group_name element.
             fileName = fileName.Substring(0, startIndex);
 

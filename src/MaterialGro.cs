@@ -118,6 +118,19 @@ namespace SpringCalculate2
                 throw;
             }
 
+            mDia = new string[matDataXmlFile.mDiaCount];
+            // The diameter and strength grids are kept as strings, because the sentinel "1" in the
+            // strength grid is tested as text in readMaterialDw.
+            mTS = new string[matDataXmlFile.mDiaCount, matDataXmlFile.mMateCount];
+            for (int colm = 0; colm < matDataXmlFile.mDiaCount; colm++)
+            {
+                mDia[colm] = matDataXmlFile.mDia[colm];
+                for (int row = 0; row < matDataXmlFile.mMateCount; row++)
+                {
+                    mTS[colm, row] = matDataXmlFile.mTS[colm, row];
+                }
+            }
+
             // Only rows are cleared, which keeps the column layout built in the constructor. Each
             // numeric value is parsed with the current culture and throws on text that is not a
             // number.
@@ -132,19 +145,6 @@ namespace SpringCalculate2
                 drMaterial["ABSC"] = double.Parse(matDataXmlFile.mABSC[righ]);
                 drMaterial["m"] = double.Parse(matDataXmlFile.mM[righ]);
                 mDataTableMateName.Rows.Add(drMaterial);
-            }
-
-            mDia = new string[matDataXmlFile.mDiaCount];
-            // The diameter and strength grids are kept as strings, because the sentinel "1" in the
-            // strength grid is tested as text in readMaterialDw.
-            mTS = new string[matDataXmlFile.mDiaCount, matDataXmlFile.mMateCount];
-            for (int colm = 0; colm < matDataXmlFile.mDiaCount; colm++)
-            {
-                mDia[colm] = matDataXmlFile.mDia[colm];
-                for (int row = 0; row < matDataXmlFile.mMateCount; row++)
-                {
-                    mTS[colm, row] = matDataXmlFile.mTS[colm, row];
-                }
             }
 
             // The default index comes from the file as text and is "0" when the file does not set

@@ -480,12 +480,12 @@ namespace SpringCalculate2
                 {
                     case '+':
                     case '-':
-                        MarkPriority[i] = 2;
+                        AnalyzeCodeArray[i] = 2;
                         break;
                     case '*':
                     case '/':
                     case '%':
-                        MarkPriority[i] = 3;
+                        AnalyzeCodeArray[i] = 3;
                         break;
                     case 's':
                     case 'S':
@@ -493,16 +493,16 @@ namespace SpringCalculate2
                     case 'C':
                     case 't':
                     case 'T':
-                        MarkPriority[i] = 4;
+                        AnalyzeCodeArray[i] = 4;
                         break;
                     case '^':
-                        MarkPriority[i] = 5;
+                        AnalyzeCodeArray[i] = 5;
                         break;
                     case '(':
-                        MarkPriority[i] = 1;
+                        AnalyzeCodeArray[i] = 1;
                         break;
                     default:
-                        MarkPriority[i] = 6;    //数値
+                        AnalyzeCodeArray[i] = 6;    //数値
                         break;
                 }
             }
@@ -517,7 +517,7 @@ namespace SpringCalculate2
                     case '(':
                         j++;
                         MarkArray[j] = CodeArray[i];
-                        MarkPriority[j] = MarkPriority[i];
+                        MarkPriority[j] = AnalyzeCodeArray[i];
                         break;
                     case ')':
                         //左右対応する括弧があるまでアンスタックする
@@ -535,7 +535,7 @@ namespace SpringCalculate2
                         while (j > 0 && !ChangeFlag)
                         {
                             //自分の順位以下の順位をアンスタック
-                            if (MarkPriority[i] <= MarkPriority[j])
+                            if (AnalyzeCodeArray[i] <= MarkPriority[j])
                             {
                                 StackArray[posti] = MarkArray[j];
                                 posti++;
@@ -548,7 +548,7 @@ namespace SpringCalculate2
                         }
                         j++;
                         MarkArray[j] = CodeArray[i];
-                        MarkPriority[j] = MarkPriority[i];
+                        MarkPriority[j] = AnalyzeCodeArray[i];
                         break;
                 }
             }

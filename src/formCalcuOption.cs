@@ -218,9 +218,9 @@ namespace SpringCalculate2
                     saveFileDialog1.FileName = saveFileDialog1.FileName + mOptionExtension;
                 }
                 string TitleValue = saveFileDialog1.FileName;
-                // If there is no backslash, LastIndexOf returns -1 and Substring(0) keeps the
+                // If there is no path separator, LastIndexOfAny returns -1 and Substring(0) keeps the
                 // whole name.
-                int cnt = TitleValue.LastIndexOf("\\");
+                int cnt = TitleValue.LastIndexOfAny(new[] { '\\', '/' });
                 TitleValue = TitleValue.Substring(cnt + 1);
                 TitleValue = TitleValue.Substring(0, TitleValue.Length - mOptionExtension.Length);
                 // The title is stored before writing so that column 0 of the file matches its file

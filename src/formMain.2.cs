@@ -276,6 +276,7 @@ namespace SpringCalculate2
                 {
                     int selectRow = comboBoxMateName.SelectedIndex;
                     MaterialGro.readMaterialDw(selectRow, prListMode);
+                    if (comboBoxMateDia.Items.Count > 0) comboBoxMateDia.SelectedIndex = 0;
                     toolTip1.SetToolTip(comboBoxMateName, "名称：" + comboBoxMateName.Text);
                 }
             }
@@ -293,6 +294,7 @@ namespace SpringCalculate2
         {
             int selectRow = comboBoxMateName.SelectedIndex;
             MaterialGro.readMaterialDw(selectRow, prListMode);
+            if (comboBoxMateDia.Items.Count > 0) comboBoxMateDia.SelectedIndex = 0;
             toolTip1.SetToolTip(comboBoxMateName, "名称：" + comboBoxMateName.Text);
         }
 

@@ -636,8 +636,8 @@ namespace SpringCalculate2
                         //検索用パスの保存
                         string p = path;
                         // The folder of the opened file is kept as the search path. A path with no
-                        // backslash leaves the search path unchanged.
-                        int l = p.LastIndexOf("\\");
+                        // separator leaves the search path unchanged.
+                        int l = p.LastIndexOfAny(new[] { '\\', '/' });
                         if (l >= 0)
                         {
                             p = p.Substring(0, l);

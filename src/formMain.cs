@@ -8,10 +8,6 @@ using System.Windows.Forms;
 
 namespace SpringCalculate2
 {
-    using XmlData = XmlFile.XmlSubData;
-    using XmlHeader = XmlFile.XmlSubHeader;
-    using XmlSprSpec = XmlFile.XmlSubSpecExte;
-    using XmlSprCoilNote = XmlFile.XmlSubCoilNote;
 
 
     public partial class formMain : Form
@@ -386,6 +382,7 @@ namespace SpringCalculate2
                 radioButtonSingle.Checked = (!(value));
                 changeCalcuModeEnabled(value);
                 MaterialGro.readMaterialDw(comboBoxMateName.SelectedIndex, value);
+                if (comboBoxMateDia.Items.Count > 0) comboBoxMateDia.SelectedIndex = 0;
                 resetDataGridView();
             }
 
@@ -573,9 +570,9 @@ namespace SpringCalculate2
             //－－－－－－－－－－
             try
             {
-                panelExtension.BackgroundImage = Image.FromFile(mApplicationPath + @"\" + "spr_extension.png");
-                panelCompression.BackgroundImage = Image.FromFile(mApplicationPath + @"\" + "spr_compression.png");
-                panelTorsion.BackgroundImage = Image.FromFile(mApplicationPath + @"\" + "spr_torsion.png");
+                panelExtension.BackgroundImage = Image.FromFile(Path.Combine(mApplicationPath, "spr_extension.png"));
+                panelCompression.BackgroundImage = Image.FromFile(Path.Combine(mApplicationPath, "spr_compression.png"));
+                panelTorsion.BackgroundImage = Image.FromFile(Path.Combine(mApplicationPath, "spr_torsion.png"));
             }
             catch (Exception err)
             {
@@ -745,10 +742,10 @@ namespace SpringCalculate2
                     opXmlFile.writeTableValuesToFile(saveFileDialog1.FileName);
                     //----------
                     string tFullPath = saveFileDialog1.FileName;
-                    // The folder is everything before the last backslash. For example,
+                    // The folder is everything before the last path separator. For example,
                     // "C:\d\x.spr2" gives "C:\d". It is remembered as the starting folder for the
                     // next dialog.
-                    int i = tFullPath.LastIndexOf(@"\");
+                    int i = tFullPath.LastIndexOfAny(new[] { '\\', '/' });
                     tFullPath = tFullPath.Substring(0, i);
                     prSearchPath = tFullPath;
                     //----------

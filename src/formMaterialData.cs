@@ -251,13 +251,13 @@ namespace SpringCalculate2
                     this.writeMaterialDataFile(this.saveFileDialog1.FileName);
 
                     string path = this.saveFileDialog1.FileName;
-                    int pos = path.LastIndexOf("\\");
+                    int pos = path.LastIndexOfAny(new[] { '\\', '/' });
                     path = path.Substring(0, pos);
                     this.prMatSearchPath = path;
 
                     //---- タイトル表示するグループ名
                     string name = this.saveFileDialog1.FileName;
-                    pos = name.LastIndexOf("\\");
+                    pos = name.LastIndexOfAny(new[] { '\\', '/' });
                     name = name.Substring(pos + 1);
                     name = name.Substring(0, name.Length - this.mMaterialExtension.Length);
 
@@ -773,7 +773,7 @@ namespace SpringCalculate2
             //---- tbl
             //--- 異常系あり
             string sTmp = filePath;
-            int pos = sTmp.LastIndexOf("\\");
+            int pos = sTmp.LastIndexOfAny(new[] { '\\', '/' });
             sTmp = sTmp.Substring(pos + 1);
             sTmp = sTmp.Substring(0, sTmp.Length - this.mMaterialExtension.Length);
             //---- 利用する行を特徴付ける文字列
@@ -1066,7 +1066,7 @@ namespace SpringCalculate2
         {
             //----
             string sTmp = filePath;
-            int pos = sTmp.LastIndexOf("\\");
+            int pos = sTmp.LastIndexOfAny(new[] { '\\', '/' });
             sTmp = sTmp.Substring(pos + 1);
             //---- 拡張子を除く
             sTmp = sTmp.Substring(0, sTmp.Length - this.mMaterialExtension.Length);
