@@ -140,11 +140,15 @@ namespace SpringCalculate2
             try
             {
                 //単一計算
-                spr.calculateSingle(rowCount);
+                string msg = spr.calculateSingle(rowCount);
 
                 dataGridView1.Rows.Add(spr.mNewRow[0]);
 
                 judgmentColoring(ref spr);
+
+                // The judgement message is shown as in list mode; an empty message means every
+                // rule is met.
+                if (msg != "") MessageBox.Show(msg, "注意", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             }
             catch (ExceptionCalcu e)

@@ -24,9 +24,9 @@ namespace SpringCalculate2.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
-        internal static List<string> Click(object form, string handler)
+        internal static List<string> Click(object form, string handler, params string[] files)
         {
-            return Messages(() => Call(form, handler, form, EventArgs.Empty));
+            return Messages(() => Call(form, handler, form, EventArgs.Empty), files);
         }
 
         internal static T Get<T>(object target, string field)
@@ -40,20 +40,51 @@ namespace SpringCalculate2.Tests
             target.GetType().GetProperty(property, All).SetValue(target, value);
         }
 
-        /// <summary>Runs action and gives back the texts of the message boxes it showed.</summary>
-        internal static List<string> Messages(Action action)
+        /// <summary>
+        /// Runs action and gives back the texts of the message boxes it showed. Each file dialog it
+        /// opens is answered with the next of files, or cancelled when none is left.
+        /// </summary>
+        internal static List<string> Messages(Action action, params string[] files)
+        {
+            return Modal(action, null, files);
+        }
+
+        /// <summary>
+        /// As Messages; each other modal form the action shows is handed to onModal once, and
+        /// closed if it is still open afterwards.
+        /// </summary>
+        internal static List<string> Modal(Action action, Action<Form> onModal, params string[] files)
         {
             var texts = new List<string>();
+            var answers = new Queue<string>(files);
+            var handled = new HashSet<Form>();
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f.GetType().Name != "MessageBoxForm") continue;
+                        if (f.GetType().Name == "DialogForm" && f.Visible)
+                        {
+                            var buttons = f.Controls.OfType<Button>().ToList();
+                            if (answers.Count == 0) { buttons.First(b => b.Text == "Cancel").PerformClick(); continue; }
+                            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
+                            buttons.First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                            continue;
+                        }
+                        if (f.GetType().Name != "MessageBoxForm")
+                        {
+                            if (onModal == null || !f.Modal || !f.Visible || !handled.Add(f)) continue;
+                            onModal(f);
+                            if (f.Visible) f.Close();
+                            continue;
+                        }
+                        if (!handled.Add(f)) continue;
                         var field = f.GetType().GetField("msgbox_text", All);
                         texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
-                        f.Close();
+                        // The first button answers: OK or Yes.
+                        var accept = f.AcceptButton;
+                        if (accept != null) accept.PerformClick(); else f.Close();
                     }
                 };
                 timer.Start();

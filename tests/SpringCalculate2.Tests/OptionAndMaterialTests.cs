@@ -1,0 +1,89 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SpringCalculate2.Tests
+{
+    public class OptionAndMaterialTests
+    {
+        [Fact]
+        public void OptionsAreCheckedKeptRolledBackWrittenAndRead()
+        {
+            using (var form = Ui.StartMain())
+            {
+                // OK keeps the edited values; キャンセル rolls them back.
+                Ui.Modal(() => Ui.Call(form, "buttonOption_Click", form, System.EventArgs.Empty), f =>
+                {
+                    Ui.Get<TextBox>(f, "textBoxNaMin").Text = "5";
+                    Ui.Get<Button>(f, "buttonOK").PerformClick();
+                });
+                Assert.Equal("5", Properties.Settings.Default.prOptNaMin);
+                Ui.Modal(() => Ui.Call(form, "buttonOption_Click", form, System.EventArgs.Empty), f =>
+                {
+                    Ui.Get<TextBox>(f, "textBoxNaMin").Text = "7";
+                    Ui.Get<Button>(f, "buttonCancel").PerformClick();
+                });
+                Assert.Equal("5", Properties.Settings.Default.prOptNaMin);
+            }
+            using (var option = new formCalcuOption())
+            {
+                option.Show();
+                Ui.Get<TextBox>(option, "textBoxCMin").Text = "15";
+                Assert.Equal(new[] { "ばね指数範囲 左 < 右 が要件です。" }, Ui.Click(option, "buttonOK_Enter"));
+                Assert.Equal(DialogResult.None, Ui.Get<Button>(option, "buttonOK").DialogResult);
+
+                var folder = Path.Combine(Application.UserAppDataPath, "option");
+                var file = Path.Combine(folder, "試験.opt");
+                Assert.Empty(Ui.Click(option, "buttonFileOut_Click", file));
+                Assert.Equal("試験", Properties.Settings.Default.prOptTitle);
+                Properties.Settings.Default.prOptNaMin = "9";
+                Assert.Empty(Ui.Click(option, "buttonFileIn_Click", file));
+                Assert.Equal("5", Ui.Get<TextBox>(option, "textBoxNaMin").Text);
+
+                // A file whose title differs from its name is refused.
+                File.Copy(file, Path.Combine(folder, "別名.opt"), true);
+                var messages = Ui.Click(option, "buttonFileIn_Click", Path.Combine(folder, "別名.opt"));
+                Assert.StartsWith("ファイル名とタイトルデータに齟齬があります。", Assert.Single(messages));
+                Assert.Equal("試験", Properties.Settings.Default.prOptTitle);
+
+                // The shipped option file is there to be read.
+                Assert.Empty(Ui.Click(option, "buttonFileIn_Click", Path.Combine(folder, "標準.opt")));
+                Assert.Equal("3", Ui.Get<TextBox>(option, "textBoxNaMin").Text);
+            }
+        }
+
+        [Fact]
+        public void MaterialEditorReadsEditsAndSavesAFileTheMainWindowReads()
+        {
+            var shipped = Path.Combine(Application.StartupPath, "material", "ピアノ線.mat");
+            var saved = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "新規.mat");
+            Directory.CreateDirectory(Path.GetDirectoryName(saved));
+            using (var editor = new formMaterialData(Path.GetDirectoryName(shipped), ".mat"))
+            {
+                editor.Show();
+                Assert.Empty(Ui.Click(editor, "buttonFileOpen_Click", shipped));
+                var grid = Ui.Get<DataGridView>(editor, "dataGridView1");
+                Assert.Equal(3, grid.Columns.Count);
+                Assert.Equal(7 + 15, grid.Rows.Count);
+
+                Ui.Get<TextBox>(editor, "textBoxMateDiameter").Text = "3.5";
+                Assert.Empty(Ui.Click(editor, "buttonMateDiaAdd_Click"));
+                grid.Rows[22].Cells[1].Value = "1300";
+                grid.Rows[22].Cells[2].Value = "1";
+                Assert.Empty(Ui.Click(editor, "buttonFileSave_Click", saved));
+                Assert.EndsWith("グループ名：新規", editor.Text);
+            }
+            var read = new MaterialDataXmlFile();
+            read.readMaterialDataFile(saved, 1);
+            Assert.Equal("新規", read.mGroup);
+            Assert.Equal("3.5", read.mDia[15]);
+            Assert.Equal("1", read.mTS[15, 1]);
+
+            // A group name that differs from the file name is refused where the main window reads.
+            var renamed = Path.Combine(Path.GetDirectoryName(saved), "別名.mat");
+            File.Copy(saved, renamed);
+            var error = Assert.Throws<System.Exception>(() => new MaterialDataXmlFile().readMaterialDataFile(renamed, 1));
+            Assert.StartsWith("ファイル名とグループ名データに齟齬があります。", error.Message);
+        }
+    }
+}
