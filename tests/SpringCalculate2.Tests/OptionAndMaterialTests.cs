@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -84,6 +85,55 @@ namespace SpringCalculate2.Tests
             File.Copy(saved, renamed);
             var error = Assert.Throws<System.Exception>(() => new MaterialDataXmlFile().readMaterialDataFile(renamed, 1));
             Assert.StartsWith("ファイル名とグループ名データに齟齬があります。", error.Message);
+        }
+
+        [Fact]
+        public void MaterialEditorReadsAnOldFileAndMovesDeletesAndResets()
+        {
+            var old = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "旧材料.tbl");
+            Directory.CreateDirectory(Path.GetDirectoryName(old));
+            File.WriteAllLines(old, new[] { "#def 1", "#name SWP-A SWP-B", "#G 78500 78400", "#E 206000 205000",
+                "#ARS 0.8 0.7", "#ABS 0.8 0.6", "#m 0.00785 0.00786", "#dia", "1.0 1770 2010", "0.5 2010 2260", "#end" });
+            using (var editor = new formMaterialData(Path.GetDirectoryName(old), ".mat"))
+            {
+                editor.Show();
+                var grid = Ui.Get<DataGridView>(editor, "dataGridView1");
+                Assert.Empty(Ui.Click(editor, "buttonFileOpen_Click", old));
+                Assert.EndsWith("グループ名：旧材料", editor.Text);
+                Assert.Equal(new object[] { "SWP-A", "78500", "206000", "0.8", "0.8", "0.00785", "1770", "2010" },
+                    Enumerable.Range(0, 8).Select(r => grid.Rows[r == 6 ? 7 : r == 7 ? 8 : r].Cells[1].Value));
+
+                grid.ClearSelection();
+                grid.Rows[0].Cells[1].Selected = true;
+                Ui.Click(editor, "buttonColMoveR_Click");
+                Assert.Equal("SWP-B", grid.Rows[0].Cells[1].Value);
+                Assert.Equal("SWP-A", grid.Rows[0].Cells[2].Value);
+                Assert.Equal("78500", grid.Rows[1].Cells[2].Value);
+
+                grid.ClearSelection();
+                grid.Rows[8].Cells[0].Selected = true;
+                Ui.Click(editor, "buttonRowMoveU_Click");
+                Assert.Equal("0.5", grid.Rows[7].Cells[0].Value);
+                Assert.Equal("2010", grid.Rows[7].Cells[2].Value);
+                grid.ClearSelection();
+                grid.Rows[7].Cells[0].Selected = true;
+                Ui.Click(editor, "buttonRowMoveD_Click");
+                Assert.Equal("1.0", grid.Rows[7].Cells[0].Value);
+
+                grid.ClearSelection();
+                grid.Rows[8].Cells[0].Selected = true;
+                Assert.Single(Ui.Click(editor, "buttonMateDiaDele_Click"));
+                Assert.Equal(8, grid.Rows.Count);
+                grid.ClearSelection();
+                grid.Rows[0].Cells[1].Selected = true;
+                Assert.Single(Ui.Click(editor, "buttonMateNameDele_Click"));
+                Assert.Equal(2, grid.Columns.Count);
+                Assert.Equal("SWP-A", grid.Rows[0].Cells[1].Value);
+
+                Assert.Single(Ui.Click(editor, "buttonReset_Click"));
+                Assert.Single(grid.Columns);
+                Assert.Equal(7, grid.Rows.Count);
+            }
         }
     }
 }
