@@ -60,8 +60,8 @@ namespace SpringCalculate2
             int startIndex = fileName.LastIndexOfAny(new[] { '\\', '/' });
             fileName = fileName.Substring(startIndex + 1);
             startIndex = fileName.LastIndexOf(".");
-            // Takes the name between the last path separator and the last dot, so "C:\\d\\steel.xml"
-            // becomes "steel". This is compared with the group_name element.
+            // Takes the name between the last path separator and the last dot, so
+            // "C:\\d\\steel.xml" becomes "steel". This is compared with the group_name element.
             fileName = fileName.Substring(0, startIndex);
 
             //一般設定

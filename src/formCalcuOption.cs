@@ -218,8 +218,8 @@ namespace SpringCalculate2
                     saveFileDialog1.FileName = saveFileDialog1.FileName + mOptionExtension;
                 }
                 string TitleValue = saveFileDialog1.FileName;
-                // If there is no path separator, LastIndexOfAny returns -1 and Substring(0) keeps the
-                // whole name.
+                // If there is no path separator, LastIndexOfAny returns -1 and Substring(0) keeps
+                // the whole name.
                 int cnt = TitleValue.LastIndexOfAny(new[] { '\\', '/' });
                 TitleValue = TitleValue.Substring(cnt + 1);
                 TitleValue = TitleValue.Substring(0, TitleValue.Length - mOptionExtension.Length);

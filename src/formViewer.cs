@@ -353,8 +353,8 @@ internal void setDefaultFolderName(string path) {
 internal void setOpenFileName(string path) {
 
 
-    // The path must contain a path separator. For example, "C:\d\a.xml" gives the name "a.xml" and the
-    // folder "C:\d".
+    // The path must contain a path separator. For example, "C:\d\a.xml" gives the name "a.xml"
+    // and the folder "C:\d".
     int i = path.LastIndexOfAny(new[] { '\\', '/' });
     mOpenFileName = path.Substring(i + 1);
     mDefaultFolder = path.Substring(0, i);
