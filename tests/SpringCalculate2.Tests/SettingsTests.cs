@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,6 +54,23 @@ namespace SpringCalculate2.Tests
             Assert.True(Properties.Settings.Default.prHideToolbar);
             Assert.True(Properties.Settings.Default.prKeepFront);
             Assert.Equal(10, Properties.Settings.Default.prListMaxCount);
+        }
+
+        [Fact]
+        public void SettingsOnlyReadAreSavedWithTheirValuesOnExit()
+        {
+            using (var form = Ui.StartMain())
+            {
+                Ui.Click(form, "toolStripMenuItemClose_Click");
+            }
+            Properties.Settings.Default.Reload();
+            using (var form = Ui.StartMain(false))
+            {
+                Assert.Equal(new[] { "40", "50", "20", "5", "20" }, new[] { "textBoxExteLength1", "textBoxExteLength2",
+                    "comboBoxExteLoad2", "textBoxCoilDiaMin", "textBoxCoilDiaMax" }.Select(n => Ui.Get<Control>(form, n).Text));
+                Assert.Empty(Ui.Click(form, "buttonCalculate_Click"));
+                Assert.NotEmpty(Ui.Grid(form).Rows);
+            }
         }
 
         [Fact]

@@ -96,12 +96,13 @@ namespace SpringCalculate2.Tests
 
         /// <summary>
         /// The main window as the program starts it, on the settings' defaults. The runner's own
-        /// command line names its test dll, which the start refuses as a .spr2 file.
+        /// command line names its test dll, which the start refuses as a .spr2 file. With reset
+        /// false it starts on the settings as they stand.
         /// </summary>
-        internal static formMain StartMain()
+        internal static formMain StartMain(bool reset = true)
         {
             // A new process starts with empty material tables; MaterialGro keeps them static.
-            Properties.Settings.Default.Reset();
+            if (reset) Properties.Settings.Default.Reset();
             MaterialGro.mDataTableMateGroup.Rows.Clear();
             MaterialGro.mDataTableMateName.Rows.Clear();
             MaterialGro.mDataTableMateDia.Rows.Clear();
