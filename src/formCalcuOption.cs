@@ -356,6 +356,7 @@ namespace SpringCalculate2
             DialogResult rc = DialogResult.OK;
             string MinStr = "";
             string MaxStr = "";
+            TextBox tMaxBox = null;
             try {
                 MinStr = textBoxNaMin.Text;
                 MaxStr = textBoxNaMax.Text;
@@ -363,25 +364,25 @@ namespace SpringCalculate2
                 // integer. A blank or non-numeric box makes Parse throw, and that is caught below
                 // like a range error.
                 if (double.Parse(MinStr) >= double.Parse(MaxStr)) {
-                    textBoxNaMax.Focus(); textBoxNaMax.Select(0, textBoxNaMax.Text.Length);
+                    tMaxBox = textBoxNaMax;
                     throw new Exception("有効巻数範囲 左 < 右 が要件です。");
                 }
                 MinStr = textBoxCMin.Text;
                 MaxStr = textBoxCMax.Text;
                 if (double.Parse(MinStr) >= double.Parse(MaxStr)) {
-                    textBoxCMax.Focus(); textBoxCMax.Select(0, textBoxCMax.Text.Length);
+                    tMaxBox = textBoxCMax;
                     throw new Exception("ばね指数範囲 左 < 右 が要件です。");
                 }
                 MinStr = textBoxWPerMin.Text;
                 MaxStr = textBoxWPerMax.Text;
                 if (double.Parse(MinStr) >= double.Parse(MaxStr)) {
-                    textBoxWPerMax.Focus(); textBoxWPerMax.Select(0, textBoxWPerMax.Text.Length);
+                    tMaxBox = textBoxWPerMax;
                     throw new Exception("たわみ範囲 左 < 右 が要件です。");
                 }
                 MinStr = textBoxTorsW1Min.Text;
                 MaxStr = textBoxTorsW1Max.Text;
                 if (double.Parse(MinStr) >= double.Parse(MaxStr)) {
-                    textBoxTorsW1Max.Focus(); textBoxTorsW1Max.Select(0, textBoxTorsW1Max.Text.Length);
+                    tMaxBox = textBoxTorsW1Max;
                     throw new Exception("第１ねじれ角範囲 左 < 右 が要件です。");
                 }
             } catch (Exception err) {
@@ -390,6 +391,12 @@ namespace SpringCalculate2
                 rc = DialogResult.None;
                 MessageBox.Show(err.Message,
                            "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                // The Max box is focused once the click on OK is done: under Mono the button takes
+                // the mouse capture after this handler, and the focus back, and keeps both.
+                BeginInvoke(new Action(() => {
+                    buttonOK.Capture = false;
+                    if (tMaxBox != null) { tMaxBox.Focus(); tMaxBox.Select(0, tMaxBox.Text.Length); }
+                }));
             }
             // The button's DialogResult is reassigned on every entry, so one failed check does not
             // block a later valid OK.
@@ -563,6 +570,7 @@ namespace SpringCalculate2
         /// </summary>
         internal void resetPropertySetting()
         {
+            mChangeFlag = false;
             prOptTitle = Properties.Settings.Default.prOptTitle;
             prOptNaMin = Properties.Settings.Default.prOptNaMin;
             prOptNaMax = Properties.Settings.Default.prOptNaMax;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,18 +22,24 @@ namespace SpringCalculate2.Tests
                 Assert.Equal("5", Properties.Settings.Default.prOptNaMin);
                 Ui.Modal(() => Ui.Call(form, "buttonOption_Click", form, System.EventArgs.Empty), f =>
                 {
-                    Ui.Get<TextBox>(f, "textBoxNaMin").Text = "7";
-                    Ui.Get<Button>(f, "buttonCancel").PerformClick();
+                    var min = Ui.Get<TextBox>(f, "textBoxNaMin");
+                    Ui.Mouse(min, true); Ui.Mouse(min, false);
+                    min.Text = "7";
+                    var cancel = Ui.Get<Button>(f, "buttonCancel");
+                    Ui.Mouse(cancel, true); Ui.Mouse(cancel, false);
                 });
                 Assert.Equal("5", Properties.Settings.Default.prOptNaMin);
+                // An OK after the cancelled edit keeps the title of the options read.
+                Ui.Modal(() => Ui.Call(form, "buttonOption_Click", form, System.EventArgs.Empty), f =>
+                {
+                    var ok = Ui.Get<Button>(f, "buttonOK");
+                    Ui.Mouse(ok, true); Ui.Mouse(ok, false);
+                });
+                Assert.EndsWith("計算オプション：標準", form.Text);
             }
             using (var option = new formCalcuOption())
             {
                 option.Show();
-                Ui.Get<TextBox>(option, "textBoxCMin").Text = "15";
-                Assert.Equal(new[] { "ばね指数範囲 左 < 右 が要件です。" }, Ui.Click(option, "buttonOK_Enter"));
-                Assert.Equal(DialogResult.None, Ui.Get<Button>(option, "buttonOK").DialogResult);
-
                 var folder = Path.Combine(Application.UserAppDataPath, "option");
                 var file = Path.Combine(folder, "試験.opt");
                 Assert.Empty(Ui.Click(option, "buttonFileOut_Click", file));
@@ -50,6 +57,32 @@ namespace SpringCalculate2.Tests
                 // The shipped option file is there to be read.
                 Assert.Empty(Ui.Click(option, "buttonFileIn_Click", Path.Combine(folder, "標準.opt")));
                 Assert.Equal("3", Ui.Get<TextBox>(option, "textBoxNaMin").Text);
+            }
+        }
+
+        [Fact]
+        public void OptionDialogRefusesMinAboveMaxOnceThenClosesWithTheCorrectedValue()
+        {
+            using (var form = Ui.StartMain())
+            {
+                var messages = new List<string>();
+                Ui.Modal(() => Ui.Call(form, "buttonOption_Click", form, System.EventArgs.Empty), f =>
+                {
+                    Ui.Get<TextBox>(f, "textBoxNaMin").Text = "30";
+                    var ok = Ui.Get<Button>(f, "buttonOK");
+                    // The button is released while the message box is open, so OK never sees it.
+                    messages.AddRange(Ui.Messages(() => Ui.Mouse(ok, true)));
+                    // The focus is in the box named, and OK does not keep the mouse: under Mono
+                    // every later click would go to it.
+                    var max = Ui.Get<TextBox>(f, "textBoxNaMax");
+                    Assert.True(max.Focused);
+                    Assert.False(ok.Capture);
+                    max.Text = "40";
+                    messages.AddRange(Ui.Messages(() => { Ui.Mouse(ok, true); Ui.Mouse(ok, false); }));
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                });
+                Assert.Equal(new[] { "有効巻数範囲 左 < 右 が要件です。" }, messages);
+                Assert.Equal("40", Properties.Settings.Default.prOptNaMax);
             }
         }
 

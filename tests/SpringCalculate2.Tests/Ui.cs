@@ -24,6 +24,15 @@ namespace SpringCalculate2.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
+        /// <summary>
+        /// Presses (down) or releases the left mouse button on control through its window
+        /// procedure, as a click on it does.
+        /// </summary>
+        internal static void Mouse(Control control, bool down)
+        {
+            Call(control, "WndProc", Message.Create(control.Handle, down ? 0x201 : 0x202, (IntPtr)(down ? 1 : 0), (IntPtr)0x50005));
+        }
+
         internal static List<string> Click(object form, string handler, params string[] files)
         {
             return Messages(() => Call(form, handler, form, EventArgs.Empty), files);
