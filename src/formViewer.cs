@@ -49,7 +49,7 @@ internal formViewer() {
     // The style sheets live in a per-user copy under the user's app-data folder, and the report
     // file sits beside them, so the report can refer to "stylesheet\name.xsl" as a relative path.
     mStyleSheetFolderPath = mUserAppDataPath + "\\" + mStyleSheetFolderName;
-    mCalcuChartPath = mUserAppDataPath + "\\" + mCalcuChartName;
+    mCalcuChartPath = Path.Combine(mUserAppDataPath, mCalcuChartName);
 
     // This runs once per form, before Load fills the combo box from the same folder.
     checkAndMakeStyleSheetFolder();

@@ -81,6 +81,11 @@ namespace SpringCalculate2.Tests
                     f => shown = f is formViewer, copy));
                 Assert.True(shown);
                 Assert.Equal(File.ReadAllText(copy), File.ReadAllText(chart));
+
+                // The viewer's own file is refused and keeps its content.
+                var messages = Ui.Modal(() => Ui.Call(form, "toolStripMenuItemChart_Click", form, System.EventArgs.Empty), f => { }, chart);
+                Assert.EndsWith("対象外のファイルです。", Assert.Single(messages));
+                Assert.Equal(File.ReadAllText(copy), File.ReadAllText(chart));
             }
         }
 
