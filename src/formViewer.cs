@@ -105,8 +105,8 @@ private void formViewer_Load(object sender, EventArgs e) {
     }
 
     // Setting the index raises SelectedIndexChanged, which clears mReadyFlag. Print and save then
-    // stay blocked until the report is displayed again.
-    comboBoxStyleSheet.SelectedIndex = 0;
+    // stay blocked until the report is displayed again. An empty list has been reported above.
+    if (comboBoxStyleSheet.Items.Count > 0) comboBoxStyleSheet.SelectedIndex = 0;
 }
 
 private void formViewer_FormClosed(object sender, FormClosedEventArgs e) {
@@ -174,6 +174,11 @@ private void buttonViewShow_Click(object sender, EventArgs e) {
     // The path is relative to the report file, which sits in the same app-data folder as the
     // stylesheet folder.
     string s = mStyleSheetFolderName + "\\" + comboBoxStyleSheet.Text + mStyleSheetExtension;
+
+    if (!File.Exists(mCalcuChartPath)) {
+        MessageBox.Show("計算書が有りません。", "注意", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        return;
+    }
 
     var arTxt = File.ReadAllLines(mCalcuChartPath, Encoding.UTF8);
 

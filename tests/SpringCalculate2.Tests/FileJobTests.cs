@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,6 +87,25 @@ namespace SpringCalculate2.Tests
                 var messages = Ui.Modal(() => Ui.Call(form, "toolStripMenuItemChart_Click", form, System.EventArgs.Empty), f => { }, chart);
                 Assert.EndsWith("対象外のファイルです。", Assert.Single(messages));
                 Assert.Equal(File.ReadAllText(copy), File.ReadAllText(chart));
+
+                // With no style sheet the viewer still opens, and 表示 with no report says so.
+                var sheet = Path.Combine(Application.UserAppDataPath, "stylesheet", "標準.xsl");
+                File.Move(sheet, sheet + ".bak");
+                try
+                {
+                    var viewShow = new List<string>();
+                    messages = Ui.Modal(() => Ui.Call(form, "buttonMakeChart_Click", form, System.EventArgs.Empty), f =>
+                    {
+                        File.Delete(chart);
+                        viewShow = Ui.Click(f, "buttonViewShow_Click");
+                    });
+                    Assert.Equal(2, messages.Count(m => m.StartsWith("スタイルシートファイルが有りません。")));
+                    Assert.Equal(new[] { "計算書が有りません。" }, viewShow);
+                }
+                finally
+                {
+                    File.Move(sheet + ".bak", sheet);
+                }
             }
         }
 

@@ -71,7 +71,11 @@ namespace SpringCalculate2.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    // A form is handed on only with no message box open: one shown from its Load
+                    // keeps it from closing.
+                    var forms = Application.OpenForms.Cast<Form>().ToList();
+                    bool boxOpen = forms.Any(f => f.GetType().Name == "MessageBoxForm");
+                    foreach (Form f in forms)
                     {
                         if (f.GetType().Name == "DialogForm" && f.Visible)
                         {
@@ -83,7 +87,7 @@ namespace SpringCalculate2.Tests
                         }
                         if (f.GetType().Name != "MessageBoxForm")
                         {
-                            if (onModal == null || !f.Modal || !f.Visible || !handled.Add(f)) continue;
+                            if (onModal == null || boxOpen || !f.Modal || !f.Visible || !handled.Add(f)) continue;
                             onModal(f);
                             if (f.Visible) f.Close();
                             continue;
