@@ -272,6 +272,12 @@ namespace SpringCalculate2
                                     int dv1;
                                     for (int j = 0; j < mDiaCount; j++)
                                     {
+                                        // Fewer pieces than diameters is a missing item.
+                                        if (dv0 > materialName.Length)
+                                        {
+                                            missingFound[10] = true;
+                                            break;
+                                        }
                                         dv1 = materialName.IndexOf(mSeparateStr, dv0);
                                         if (dv1 < 0)
                                         {

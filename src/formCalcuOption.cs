@@ -228,8 +228,9 @@ namespace SpringCalculate2
                 prOptTitle = TitleValue;
                 this.Cursor = Cursors.WaitCursor;
                 try { 
-                    // Values are taken from the settings, not the text boxes. Only edits already
-                    // pushed into the settings are saved.
+                    // The edited boxes are first kept in the settings, as OK keeps them, and the
+                    // file is written from the settings, so it holds what the dialog shows.
+                    setPropertySetting();
                     XmlFile xf = new XmlFile(XmlFile.Mode.WriteOpt);
                     setValueXmlFileOption(ref xf);
                     xf.writeTableValuesToFile(saveFileDialog1.FileName);

@@ -194,6 +194,9 @@ namespace SpringCalculate2
                     //---- タイトルに表示するグループ名
                     name = this.openFileDialog1.SafeFileName;
                     name = name.Substring(0, name.Length - this.mMaterialExtension.Length);
+
+                    //----
+                    this.mSaveInfoFlag = false;
                 }
                 catch (Exception err)
                 {
@@ -201,9 +204,6 @@ namespace SpringCalculate2
                 }
 
                 this.Cursor = Cursors.Default;
-
-                //----
-                this.mSaveInfoFlag = false;
             }
         }
 
@@ -263,6 +263,9 @@ namespace SpringCalculate2
 
                     //---- タイトルに表示するグループ名を最新化する。
                     this.setTitle(name);
+
+                    //----
+                    this.mSaveInfoFlag = false;
                 }
                 catch (Exception err)
                 {
@@ -270,9 +273,6 @@ namespace SpringCalculate2
                 }
 
                 this.Cursor = Cursors.Default;
-
-                //----
-                this.mSaveInfoFlag = false;
             }
         }
 
@@ -549,7 +549,10 @@ namespace SpringCalculate2
             }
             if (flag)
             {
-                e.SortResult = -1;
+                //---- 項目名の行は項目の順に、直径の行より前に並べる
+                int item1 = Array.IndexOf(this.mItemName, e.CellValue1);
+                int item2 = Array.IndexOf(this.mItemName, e.CellValue2);
+                e.SortResult = (item1 < 0 ? this.mItemName.Length : item1).CompareTo(item2 < 0 ? this.mItemName.Length : item2);
             }
             else
             {

@@ -42,11 +42,13 @@ namespace SpringCalculate2.Tests
                 option.Show();
                 var folder = Path.Combine(Application.UserAppDataPath, "option");
                 var file = Path.Combine(folder, "試験.opt");
+                // 書出し writes the values the dialog shows, edits included.
+                Ui.Get<TextBox>(option, "textBoxNaMin").Text = "6";
                 Assert.Empty(Ui.Click(option, "buttonFileOut_Click", file));
                 Assert.Equal("試験", Properties.Settings.Default.prOptTitle);
                 Properties.Settings.Default.prOptNaMin = "9";
                 Assert.Empty(Ui.Click(option, "buttonFileIn_Click", file));
-                Assert.Equal("5", Ui.Get<TextBox>(option, "textBoxNaMin").Text);
+                Assert.Equal("6", Ui.Get<TextBox>(option, "textBoxNaMin").Text);
 
                 // A file whose title differs from its name is refused.
                 File.Copy(file, Path.Combine(folder, "別名.opt"), true);
@@ -106,6 +108,25 @@ namespace SpringCalculate2.Tests
                 grid.Rows[22].Cells[2].Value = "1";
                 Assert.Empty(Ui.Click(editor, "buttonFileSave_Click", saved));
                 Assert.EndsWith("グループ名：新規", editor.Text);
+
+                // Item rows sort before the diameters, in their own order.
+                var sort = new DataGridViewSortCompareEventArgs(grid.Columns[0], "1", "材料名", 13, 0);
+                Ui.Call(editor, "dataGridView1_SortCompare", grid, sort);
+                Assert.True(sort.SortResult > 0);
+                sort = new DataGridViewSortCompareEventArgs(grid.Columns[0], "横弾性係数 [MPa]", "材料名", 1, 0);
+                Ui.Call(editor, "dataGridView1_SortCompare", grid, sort);
+                Assert.True(sort.SortResult > 0);
+
+                // A write or a read that fails leaves the edits unsaved, and closing asks.
+                Ui.Get<TextBox>(editor, "textBoxMateDiameter").Text = "4";
+                Assert.Empty(Ui.Click(editor, "buttonMateDiaAdd_Click"));
+                var folder = Path.Combine(Path.GetDirectoryName(saved), "フォルダ.mat");
+                Directory.CreateDirectory(folder);
+                Assert.Single(Ui.Click(editor, "buttonFileSave_Click", folder));
+                var broken = Path.Combine(Path.GetDirectoryName(saved), "壊れ.mat");
+                File.WriteAllLines(broken, File.ReadAllLines(saved).Reverse().Skip(3).Reverse());
+                Assert.Single(Ui.Click(editor, "buttonFileOpen_Click", broken));
+                Assert.StartsWith("保存せずに閉じると", Assert.Single(Ui.Messages(() => editor.Close())));
             }
             var read = new MaterialDataXmlFile();
             read.readMaterialDataFile(saved, 1);
