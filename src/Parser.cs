@@ -412,7 +412,7 @@ namespace SpringCalculate2
                             //演算子の連続でない場合
                             if (numStr != "")
                             {
-                                if (scode < Parser.mArraySize)
+                                if (scode + 1 < Parser.mArraySize)
                                 {
                                     CodeArray[scode] = numStr;
                                     CodeArray[scode + 1] = charI.ToString();
@@ -451,9 +451,14 @@ namespace SpringCalculate2
             {
                 scode--;
             }
-            else
+            else if (scode < Parser.mArraySize)
             {
                 CodeArray[scode] = numStr;
+            }
+            else
+            {
+                //式が長すぎる
+                return StatusCode.ErrorTooMuch;
             }
 
 

@@ -632,6 +632,7 @@ namespace SpringCalculate2
                 {
                     //----------
                     e.Cancel = true;
+                    return;
                     //----------
                 }
             }
@@ -886,6 +887,7 @@ namespace SpringCalculate2
                 }
                 catch (Exception er)
                 {
+                    this.Cursor = Cursors.Default;
                     MessageBox.Show(er.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
