@@ -132,7 +132,7 @@ namespace SpringCalculate2
                         if (mL2 <= mHs)     // 第２取付け高さによってはNaの幅のループ終了。
                         { break; }
 
-                        springComstant();
+                        springConstant();
                         /* 荷重またはたわみより他の値を求める。
                          * 最大たわみ量は、算出されるかは不明なので判定へは含めない。 */
                         bool ans = loadAndEtc();
@@ -241,7 +241,7 @@ namespace SpringCalculate2
                 throw new ExceptionCalcu("第２取付け高さが密着高さ以下です。" + System.Environment.NewLine + "L2 > " + mHs.ToString("F3"));
             }
 
-            springComstant();
+            springConstant();
             deflectionAndLoad();
 
 
@@ -305,7 +305,7 @@ namespace SpringCalculate2
         }
 
         /// <summary>ばね定数</summary>
-        private void springComstant()
+        private void springConstant()
         {
             // k = G*d^4 / (8*Na*D^3). For example, G = 78500, d = 2, Na = 10 and D = 20 give
             // 1256000 / 640000 = 1.9625.

@@ -219,7 +219,7 @@ namespace SpringCalculate2
             }
 
             //ばね定数
-            springComstant();  //ばね定数 (平均径)
+            springConstant();  //ばね定数 (平均径)
 
             //荷重モーメント
             torsionalMoment();  //代表荷重モーメント
@@ -382,7 +382,7 @@ namespace SpringCalculate2
       angleOfTorsion();  //W1 W2
 
       //ばね定数
-      springComstant();  //ばね定数 (平均径)
+      springConstant();  //ばね定数 (平均径)
 
       //荷重モーメント
       torsionalMoment();
@@ -519,7 +519,7 @@ namespace SpringCalculate2
       }
     }
 
-    private void springComstant()
+    private void springConstant()
     {
       //ばね定数
       mK = (MaterialDat.mE * Math.PI * Math.Pow(MaterialDat.mDw, 4))

@@ -4,7 +4,7 @@ namespace SpringCalculate2
 {
   /// <summary>
   /// Input values taken from the form text and the settings. The set* methods have to run in order:
-  /// setFixdeMember, then setCommonMember (which sets mListMode), then the method for the spring
+  /// setFixedMember, then setCommonMember (which sets mListMode), then the method for the spring
   /// tab. Each later method depends on earlier values.
   /// </summary>
   static class InputText
@@ -111,7 +111,7 @@ namespace SpringCalculate2
     /// The "auto" marker string must be set before any conversion. Otherwise convertTextValue
     /// cannot recognise automatic entries.
     /// </summary>
-    internal static void setFixdeMember(string strAuto, int maxCoilDiaRange, int listMaxCount)
+    internal static void setFixedMember(string strAuto, int maxCoilDiaRange, int listMaxCount)
     {
       mStrAuto = strAuto;  //自動位置にある文字
       mMaxCoilDiaRange = maxCoilDiaRange;

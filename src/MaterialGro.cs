@@ -8,7 +8,7 @@ using System.Data;
 namespace SpringCalculate2
 {
     /// <summary>
-    /// Static holder for the material tables bound by the calculator screens. setFixdeMember must
+    /// Static holder for the material tables bound by the calculator screens. setFixedMember must
     /// run before any read method, since every path here is built from the folder name and
     /// extension it sets.
     /// </summary>
@@ -38,7 +38,7 @@ namespace SpringCalculate2
             makeDataTableDia();
         }
 
-        internal static void setFixdeMember(string folderName, string extension, string strAuto)
+        internal static void setFixedMember(string folderName, string extension, string strAuto)
         {
             mMaterialFolderName = folderName;
             mMaterialExtension = extension;

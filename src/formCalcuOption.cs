@@ -13,7 +13,7 @@ namespace SpringCalculate2
         private string mApplicationPath = Application.StartupPath;
         private string mUserAppDataPath = Application.UserAppDataPath;
         private string mOptionFolderPath;	// option の絶対フォルダー
-        private string mBefor = "";		// TextBox.Text の一時保存
+        private string mBefore = "";		// TextBox.Text の一時保存
         private bool mChangeFlag;		// 値が変化したか
 
 #region "表示条件 プロパティ"
@@ -413,12 +413,12 @@ namespace SpringCalculate2
 
 #region "全パーツ変化検出イベント"
         /// <summary>
-        /// mBefor is shared by all text boxes and check boxes. It holds the value from the most
+        /// mBefore is shared by all text boxes and check boxes. It holds the value from the most
         /// recent Enter and is compared on the matching Leave.
         /// </summary>
         private void textBox_Enter(object sender, EventArgs e)
         {
-            mBefor = ((TextBox)sender).Text;
+            mBefore = ((TextBox)sender).Text;
         }
 
         private void textBox_Leave(object sender, EventArgs e)
@@ -426,22 +426,22 @@ namespace SpringCalculate2
             string aft = ((TextBox)sender).Text;
             // Only a real difference counts as a change. Typing and restoring the same text leaves
             // mChangeFlag as it was.
-            if (aft != mBefor) {
+            if (aft != mBefore) {
                 mChangeFlag = true;
             }
         }
 
         private void checkBox_Enter(object sender, EventArgs e)
         {
-            // The checked state is stored as "True" or "False" text so it can share mBefor with
+            // The checked state is stored as "True" or "False" text so it can share mBefore with
             // the text boxes.
-            mBefor = ((CheckBox)sender).Checked.ToString();
+            mBefore = ((CheckBox)sender).Checked.ToString();
         }
 
         private void checkBox_Leave(object sender, EventArgs e)
         {
             string aft = ((CheckBox)sender).Checked.ToString();
-            if (aft != mBefor) { 
+            if (aft != mBefore) { 
                 mChangeFlag = true;
             }
         }

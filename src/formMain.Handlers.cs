@@ -801,7 +801,7 @@ namespace SpringCalculate2
             prRedoIndex = 0;
 
             DataGridViewColumn sortClickedColumn = dataGridView.Columns[e.ColumnIndex];
-            DataGridViewColumn beforSortColumn = dataGridView.Columns[mSortedColumn];
+            DataGridViewColumn beforeSortColumn = dataGridView.Columns[mSortedColumn];
             ListSortDirection listSortDirection;
 
             // 昇順・降順を取得
@@ -831,10 +831,10 @@ namespace SpringCalculate2
             if (mSortedColumn != 0 && mSortedColumn != e.ColumnIndex)
             {
                 // ソート前の列の背景色(ヘッダーセルのデフォルトの背景色)
-                beforSortColumn.HeaderCell.Style.BackColor = dataGridView.ColumnHeadersDefaultCellStyle.BackColor;
+                beforeSortColumn.HeaderCell.Style.BackColor = dataGridView.ColumnHeadersDefaultCellStyle.BackColor;
 
                 // ソート前の列の文字色(ヘッダーセルのデフォルトの文字色)
-                beforSortColumn.HeaderCell.Style.ForeColor = dataGridView.ColumnHeadersDefaultCellStyle.ForeColor;
+                beforeSortColumn.HeaderCell.Style.ForeColor = dataGridView.ColumnHeadersDefaultCellStyle.ForeColor;
             }
 
             // 現ソート変数に、クリックしたヘッダーセルの列番号を格納

@@ -41,7 +41,7 @@ namespace SpringCalculate2
         private void setInputText()
         {
             // The fixed members are set before the per-type members, whichever tab is active.
-            InputText.setFixdeMember(mStrAuto, mMaxCoilDiaRange, prListMaxCount);
+            InputText.setFixedMember(mStrAuto, mMaxCoilDiaRange, prListMaxCount);
 
             string tabName = tabControlSprType.SelectedTab.Name;
 
@@ -107,7 +107,7 @@ namespace SpringCalculate2
             // mode covers a range of sizes.
             if (!prListMode) { MaterialDat.setValue2(double.Parse(dia), tensileStrength); }
 
-        }//setMateialData
+        }//setMaterialData
 
         private void calculateListMode(ref HelicalSpring spr)
         {

@@ -501,7 +501,7 @@ namespace SpringCalculate2
             prListMode = true;
             //----------
             mMaterialFolderPath = mUserAppDataPath + @"\" + mMaterialFolderName;
-            MaterialGro.setFixdeMember(mMaterialFolderName, mMaterialExtension, mStrAuto);
+            MaterialGro.setFixedMember(mMaterialFolderName, mMaterialExtension, mStrAuto);
             //----------
             comboBoxMateGroup.DataSource = MaterialGro.mDataTableMateGroup;
             comboBoxMateGroup.DisplayMember = "groupName";

@@ -280,7 +280,7 @@ private void checkAndMakeStyleSheetFolder() {
     try {
 
         //フォルダを検索する文字列（"*"は、すべてのファイルを意味する）
-        string serchFomat = "*" + mStyleSheetExtension;
+        string searchFormat = "*" + mStyleSheetExtension;
 
         // Shipped sheets and images are copied only when the user folder does not exist yet. After
         // that, user edits are kept, and sheets added to the install folder later are not picked
@@ -294,7 +294,7 @@ private void checkAndMakeStyleSheetFolder() {
             DirectoryInfo di = new DirectoryInfo(srcDir);
 
             //ファイルを検索
-            FileInfo[] files = di.GetFiles(serchFomat, SearchOption.TopDirectoryOnly);
+            FileInfo[] files = di.GetFiles(searchFormat, SearchOption.TopDirectoryOnly);
 
             // 管理者限定の「Programe File」フォルダ内のソフトフォルダにコピーされた「stylesheet」から
             // ユーザパス内に同じフォルダを作成する
@@ -331,7 +331,7 @@ private void checkAndMakeStyleSheetFolder() {
         DirectoryInfo ddi = new DirectoryInfo(mStyleSheetFolderPath);
         // The check runs whether or not a copy happened. An empty folder is reported, not
         // repaired.
-        FileInfo[] ffiles = ddi.GetFiles(serchFomat, SearchOption.TopDirectoryOnly);
+        FileInfo[] ffiles = ddi.GetFiles(searchFormat, SearchOption.TopDirectoryOnly);
         if (ffiles.Count() == 0) {
             throw new Exception("スタイルシートファイルが有りません。" + Environment.NewLine + "少なくとも１つのファイルが必要です。");
         }
@@ -368,10 +368,10 @@ internal void setOpenFileName(string path) {
 
 private void loadStyleSheet() {
     // stylesheet 管理するために ユーザーの AppData の下にある stylesheet フォルダをロードする
-    string serchFomat = "*" + mStyleSheetExtension;
+    string searchFormat = "*" + mStyleSheetExtension;
 
     var di = new DirectoryInfo(mStyleSheetFolderPath);
-    var files = di.GetFiles(serchFomat, SearchOption.TopDirectoryOnly);
+    var files = di.GetFiles(searchFormat, SearchOption.TopDirectoryOnly);
 
     if (files.Count() == 0) {
         throw new Exception("スタイルシートファイルが有りません。" + Environment.NewLine + "少なくとも１つのファイルが必要です。");
