@@ -61,7 +61,7 @@ namespace SpringCalculate2
                 rowE = rowS + 1;                                                                //終わりも変更
             }
 
-            double dOuter = 0;
+            double dia = 0;
             double tS = 0;
 
             int count = 0;
@@ -75,9 +75,9 @@ namespace SpringCalculate2
 
             for (int row = rowS; row < rowE; row++)                                             //材料(dia)の行のループ
             {
-                dOuter = double.Parse((string)MaterialGro.mDataTableMateDia.Rows[row]["dia"]);
+                dia = double.Parse((string)MaterialGro.mDataTableMateDia.Rows[row]["dia"]);
                 tS = (double)MaterialGro.mDataTableMateDia.Rows[row]["tensileStrength"];
-                MaterialDat.setValue2(dOuter, tS);
+                MaterialDat.setValue2(dia, tS);
 
                 // mDc is reset for each wire row, because coilDiameter and springIndex derive the
                 // other diameters and the index from it.

@@ -112,9 +112,9 @@ namespace SpringCalculate2
         // double. Changing the column types in the table would break one of these two lines.
         pmatediacal = double.Parse((string)MaterialGro.mDataTableMateDia.Rows[k]["dia"]);  // 計算用材料直径
         //
-        double parfec = (double)MaterialGro.mDataTableMateDia.Rows[k]["tensileStrength"]; //[引張強さ]
+        double tensileStrength = (double)MaterialGro.mDataTableMateDia.Rows[k]["tensileStrength"]; //[引張強さ]
         //ばね特性値をセットする
-        MaterialDat.setValue2(pmatediacal, parfec);
+        MaterialDat.setValue2(pmatediacal, tensileStrength);
 
         // The small allowance lets the last step reach mDcMax even though repeated floating-point
         // addition drifts. For example, 0.1 added ten times to 1.0 can end slightly above 2.0.

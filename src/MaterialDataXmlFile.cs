@@ -146,7 +146,6 @@ namespace SpringCalculate2
             {
                 index = 0;
                 string key = "";
-                string materialName = "";
                 string tensileStrength = "";
 
                 // 読み込みながら順方向に進む
@@ -265,7 +264,7 @@ namespace SpringCalculate2
                                 //<tensile_strength>
                                 else if (key == mTSElementName)
                                 {
-                                    materialName = reader.Value;
+                                    tensileStrength = reader.Value;
                                     missingFound[9] = false;
 
                                     int dv0 = 0;
@@ -273,15 +272,15 @@ namespace SpringCalculate2
                                     for (int j = 0; j < mDiaCount; j++)
                                     {
                                         // Fewer pieces than diameters is a missing item.
-                                        if (dv0 > materialName.Length)
+                                        if (dv0 > tensileStrength.Length)
                                         {
                                             missingFound[10] = true;
                                             break;
                                         }
-                                        dv1 = materialName.IndexOf(mSeparateStr, dv0);
+                                        dv1 = tensileStrength.IndexOf(mSeparateStr, dv0);
                                         if (dv1 < 0)
                                         {
-                                            dv1 = materialName.Length;
+                                            dv1 = tensileStrength.Length;
                                         }
                                         else
                                         {
@@ -292,7 +291,7 @@ namespace SpringCalculate2
                                         }
                                         // Strength lists are split into mDiaCount pieces, so each
                                         // material lines up with the diameter list.
-                                        mTS[j, index] = materialName.Substring(dv0, dv1 - dv0);
+                                        mTS[j, index] = tensileStrength.Substring(dv0, dv1 - dv0);
                                         dv0 = dv1 + 1;
                                     }
                                 }

@@ -61,33 +61,33 @@ namespace SpringCalculate2
             if (Directory.Exists(mMaterialFolderPath) == false)
             {
                 string original = Application.StartupPath + "\\" + mMaterialFolderName;
-                DirectoryInfo diOriginRight = new DirectoryInfo(original);
-                FileInfo[] origRighes = diOriginRight.GetFiles(pattern, SearchOption.TopDirectoryOnly);
+                DirectoryInfo diOriginal = new DirectoryInfo(original);
+                FileInfo[] origFiles = diOriginal.GetFiles(pattern, SearchOption.TopDirectoryOnly);
 
                 Directory.CreateDirectory(mMaterialFolderPath);
-                foreach (var origRigh in origRighes)
+                foreach (var origFile in origFiles)
                 {
                     // CopyTo without overwrite is safe here because the target folder was just
                     // created.
-                    origRigh.CopyTo(mMaterialFolderPath + "\\" + origRigh.Name);
+                    origFile.CopyTo(mMaterialFolderPath + "\\" + origFile.Name);
                 }
             }
 
             DirectoryInfo di = new DirectoryInfo(mMaterialFolderPath);
-            FileInfo[] rights = di.GetFiles(pattern, SearchOption.TopDirectoryOnly);
-            if (rights.Count() == 0)
+            FileInfo[] files = di.GetFiles(pattern, SearchOption.TopDirectoryOnly);
+            if (files.Count() == 0)
             {
                 throw new Exception("材料データファイルが有りません。" + Environment.NewLine + "少なくとも１つのファイルが必要です。");
             }
 
             mDataTableMateGroup.Rows.Clear();
             string fileName = "";
-            foreach (var right in rights)
+            foreach (var file in files)
             {
                 // Strips the extension by length, so with extension ".xml" the name "steel.xml"
                 // becomes the group "steel". The group column is the primary key, so duplicate
                 // names would throw on Add.
-                fileName = right.Name.Substring(0, right.Name.Length - mMaterialExtension.Length);
+                fileName = file.Name.Substring(0, file.Name.Length - mMaterialExtension.Length);
                 mDataTableMateGroup.Rows.Add(fileName);
             }
         }
@@ -135,15 +135,15 @@ namespace SpringCalculate2
             // numeric value is parsed with the current culture and throws on text that is not a
             // number.
             mDataTableMateName.Rows.Clear();
-            for (int righ = 0; righ < matDataXmlFile.mMateCount; righ++)
+            for (int i = 0; i < matDataXmlFile.mMateCount; i++)
             {
                 DataRow drMaterial = mDataTableMateName.NewRow();
-                drMaterial["materialName"] = matDataXmlFile.mName[righ];
-                drMaterial["G"] = double.Parse(matDataXmlFile.mG[righ]);
-                drMaterial["E"] = double.Parse(matDataXmlFile.mE[righ]);
-                drMaterial["ATSC"] = double.Parse(matDataXmlFile.mATSC[righ]);
-                drMaterial["ABSC"] = double.Parse(matDataXmlFile.mABSC[righ]);
-                drMaterial["m"] = double.Parse(matDataXmlFile.mM[righ]);
+                drMaterial["materialName"] = matDataXmlFile.mName[i];
+                drMaterial["G"] = double.Parse(matDataXmlFile.mG[i]);
+                drMaterial["E"] = double.Parse(matDataXmlFile.mE[i]);
+                drMaterial["ATSC"] = double.Parse(matDataXmlFile.mATSC[i]);
+                drMaterial["ABSC"] = double.Parse(matDataXmlFile.mABSC[i]);
+                drMaterial["m"] = double.Parse(matDataXmlFile.mM[i]);
                 mDataTableMateName.Rows.Add(drMaterial);
             }
 
@@ -165,7 +165,7 @@ namespace SpringCalculate2
             }
 
             int n = mDia.Length;
-            string[] dia = new string[n + 1]; ;
+            string[] dia = new string[n + 1];
             double[] tensileStrength = new double[n + 1];
 
             // Slot 0 is the automatic-choice row, shown only in list mode, with a tensile strength
