@@ -360,7 +360,7 @@ namespace SpringCalculate2
             // toolStripTextBoxListMaxCount
             //
             toolStripTextBoxListMaxCount.Name = "toolStripTextBoxListMaxCount";
-            toolStripTextBoxListMaxCount.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            toolStripTextBoxListMaxCount.Size = new System.Drawing.Size(100, 23);
             //
             // toolStripMenuItemClearSetup
             //
@@ -660,7 +660,7 @@ namespace SpringCalculate2
             groupBox4.Location = new System.Drawing.Point(200, 223);
             groupBox4.Name = "groupBox4";
             groupBox4.Size = new System.Drawing.Size(170, 62);
-            groupBox4.TabIndex = mListCountMin;
+            groupBox4.TabIndex = 10;
             groupBox4.TabStop = false;
             groupBox4.Text = "リスト操作";
             //
@@ -709,7 +709,7 @@ namespace SpringCalculate2
             // radioButtonDown
             //
             radioButtonDown.AutoSize = true;
-            radioButtonDown.Location = new System.Drawing.Point(mListCountMin, 40);
+            radioButtonDown.Location = new System.Drawing.Point(10, 40);
             radioButtonDown.Name = "radioButtonDown";
             radioButtonDown.Size = new System.Drawing.Size(47, 16);
             radioButtonDown.TabIndex = 1;
@@ -720,7 +720,7 @@ namespace SpringCalculate2
             //
             radioButtonUp.AutoSize = true;
             radioButtonUp.Checked = true;
-            radioButtonUp.Location = new System.Drawing.Point(mListCountMin, 18);
+            radioButtonUp.Location = new System.Drawing.Point(10, 18);
             radioButtonUp.Name = "radioButtonUp";
             radioButtonUp.Size = new System.Drawing.Size(47, 16);
             radioButtonUp.TabIndex = 0;
@@ -778,7 +778,7 @@ namespace SpringCalculate2
             comboBoxCoilHanded.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxCoilHanded.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxCoilHanded.FormattingEnabled = true;
-            comboBoxCoilHanded.Location = new System.Drawing.Point(mMaxCoilDiaRange, 17);
+            comboBoxCoilHanded.Location = new System.Drawing.Point(100, 17);
             comboBoxCoilHanded.Name = "comboBoxCoilHanded";
             comboBoxCoilHanded.Size = new System.Drawing.Size(80, 23);
             comboBoxCoilHanded.TabIndex = 1;
@@ -813,7 +813,7 @@ namespace SpringCalculate2
             // textBoxCoilDiaMin
             //
             textBoxCoilDiaMin.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            textBoxCoilDiaMin.Location = new System.Drawing.Point(mListCountMin, 47);
+            textBoxCoilDiaMin.Location = new System.Drawing.Point(10, 47);
             textBoxCoilDiaMin.Name = "textBoxCoilDiaMin";
             textBoxCoilDiaMin.Size = new System.Drawing.Size(60, 22);
             textBoxCoilDiaMin.TabIndex = 2;
@@ -824,7 +824,7 @@ namespace SpringCalculate2
             comboBoxCoilName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxCoilName.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxCoilName.FormattingEnabled = true;
-            comboBoxCoilName.Location = new System.Drawing.Point(mListCountMin, 17);
+            comboBoxCoilName.Location = new System.Drawing.Point(10, 17);
             comboBoxCoilName.Name = "comboBoxCoilName";
             comboBoxCoilName.Size = new System.Drawing.Size(80, 23);
             comboBoxCoilName.TabIndex = 0;
@@ -836,7 +836,7 @@ namespace SpringCalculate2
             tabControlSprType.Controls.Add(tabPageCompression);
             tabControlSprType.Controls.Add(tabPageTorsion);
             tabControlSprType.ItemSize = new System.Drawing.Size(150, 20);
-            tabControlSprType.Location = new System.Drawing.Point(200, mListCountMin);
+            tabControlSprType.Location = new System.Drawing.Point(200, 10);
             tabControlSprType.Name = "tabControlSprType";
             tabControlSprType.SelectedIndex = 0;
             tabControlSprType.Size = new System.Drawing.Size(790, 208);
@@ -907,7 +907,7 @@ namespace SpringCalculate2
             comboBoxExteLengthF.FormattingEnabled = true;
             comboBoxExteLengthF.Location = new System.Drawing.Point(360, 80);
             comboBoxExteLengthF.Name = "comboBoxExteLengthF";
-            comboBoxExteLengthF.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxExteLengthF.Size = new System.Drawing.Size(100, 23);
             comboBoxExteLengthF.TabIndex = 13;
             comboBoxExteLengthF.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -998,7 +998,7 @@ namespace SpringCalculate2
             comboBoxExteLoad2.FormattingEnabled = true;
             comboBoxExteLoad2.Location = new System.Drawing.Point(360, 150);
             comboBoxExteLoad2.Name = "comboBoxExteLoad2";
-            comboBoxExteLoad2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxExteLoad2.Size = new System.Drawing.Size(100, 23);
             comboBoxExteLoad2.TabIndex = 24;
             comboBoxExteLoad2.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -1007,7 +1007,7 @@ namespace SpringCalculate2
             textBoxExteLength2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxExteLength2.Location = new System.Drawing.Point(115, 150);
             textBoxExteLength2.Name = "textBoxExteLength2";
-            textBoxExteLength2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxExteLength2.Size = new System.Drawing.Size(100, 22);
             textBoxExteLength2.TabIndex = 23;
             textBoxExteLength2.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1017,7 +1017,7 @@ namespace SpringCalculate2
             comboBoxExteLoad1.FormattingEnabled = true;
             comboBoxExteLoad1.Location = new System.Drawing.Point(360, 115);
             comboBoxExteLoad1.Name = "comboBoxExteLoad1";
-            comboBoxExteLoad1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxExteLoad1.Size = new System.Drawing.Size(100, 23);
             comboBoxExteLoad1.TabIndex = 18;
             comboBoxExteLoad1.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -1026,7 +1026,7 @@ namespace SpringCalculate2
             textBoxExteLength1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxExteLength1.Location = new System.Drawing.Point(115, 115);
             textBoxExteLength1.Name = "textBoxExteLength1";
-            textBoxExteLength1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxExteLength1.Size = new System.Drawing.Size(100, 22);
             textBoxExteLength1.TabIndex = 17;
             textBoxExteLength1.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1044,7 +1044,7 @@ namespace SpringCalculate2
             textBoxExteNa.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxExteNa.Location = new System.Drawing.Point(115, 80);
             textBoxExteNa.Name = "textBoxExteNa";
-            textBoxExteNa.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxExteNa.Size = new System.Drawing.Size(100, 22);
             textBoxExteNa.TabIndex = 12;
             textBoxExteNa.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1063,7 +1063,7 @@ namespace SpringCalculate2
             labelExteHookLength3.Location = new System.Drawing.Point(267, 52);
             labelExteHookLength3.Name = "labelExteHookLength3";
             labelExteHookLength3.Size = new System.Drawing.Size(88, 12);
-            labelExteHookLength3.TabIndex = mListCountMin;
+            labelExteHookLength3.TabIndex = 10;
             labelExteHookLength3.Text = "フック長さ２ (HL2)";
             //
             // labelExteHookLength2
@@ -1089,7 +1089,7 @@ namespace SpringCalculate2
             textBoxExteHookLength2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxExteHookLength2.Location = new System.Drawing.Point(360, 45);
             textBoxExteHookLength2.Name = "textBoxExteHookLength2";
-            textBoxExteHookLength2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxExteHookLength2.Size = new System.Drawing.Size(100, 22);
             textBoxExteHookLength2.TabIndex = 7;
             textBoxExteHookLength2.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1098,7 +1098,7 @@ namespace SpringCalculate2
             textBoxExteHookLength1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxExteHookLength1.Location = new System.Drawing.Point(115, 45);
             textBoxExteHookLength1.Name = "textBoxExteHookLength1";
-            textBoxExteHookLength1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxExteHookLength1.Size = new System.Drawing.Size(100, 22);
             textBoxExteHookLength1.TabIndex = 6;
             textBoxExteHookLength1.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1134,7 +1134,7 @@ namespace SpringCalculate2
             comboBoxExteHook3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxExteHook3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxExteHook3.FormattingEnabled = true;
-            comboBoxExteHook3.Location = new System.Drawing.Point(385, mListCountMin);
+            comboBoxExteHook3.Location = new System.Drawing.Point(385, 10);
             comboBoxExteHook3.Name = "comboBoxExteHook3";
             comboBoxExteHook3.Size = new System.Drawing.Size(90, 23);
             comboBoxExteHook3.TabIndex = 2;
@@ -1145,7 +1145,7 @@ namespace SpringCalculate2
             comboBoxExteHook2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxExteHook2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxExteHook2.FormattingEnabled = true;
-            comboBoxExteHook2.Location = new System.Drawing.Point(235, mListCountMin);
+            comboBoxExteHook2.Location = new System.Drawing.Point(235, 10);
             comboBoxExteHook2.Name = "comboBoxExteHook2";
             comboBoxExteHook2.Size = new System.Drawing.Size(90, 23);
             comboBoxExteHook2.TabIndex = 1;
@@ -1156,7 +1156,7 @@ namespace SpringCalculate2
             comboBoxExteHook1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxExteHook1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxExteHook1.FormattingEnabled = true;
-            comboBoxExteHook1.Location = new System.Drawing.Point(115, mListCountMin);
+            comboBoxExteHook1.Location = new System.Drawing.Point(115, 10);
             comboBoxExteHook1.Name = "comboBoxExteHook1";
             comboBoxExteHook1.Size = new System.Drawing.Size(60, 23);
             comboBoxExteHook1.TabIndex = 0;
@@ -1266,7 +1266,7 @@ namespace SpringCalculate2
             comboBoxCompLoad2.FormattingEnabled = true;
             comboBoxCompLoad2.Location = new System.Drawing.Point(360, 150);
             comboBoxCompLoad2.Name = "comboBoxCompLoad2";
-            comboBoxCompLoad2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxCompLoad2.Size = new System.Drawing.Size(100, 23);
             comboBoxCompLoad2.TabIndex = 30;
             comboBoxCompLoad2.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -1276,7 +1276,7 @@ namespace SpringCalculate2
             comboBoxCompLoad1.FormattingEnabled = true;
             comboBoxCompLoad1.Location = new System.Drawing.Point(360, 115);
             comboBoxCompLoad1.Name = "comboBoxCompLoad1";
-            comboBoxCompLoad1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxCompLoad1.Size = new System.Drawing.Size(100, 23);
             comboBoxCompLoad1.TabIndex = 23;
             comboBoxCompLoad1.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -1321,7 +1321,7 @@ namespace SpringCalculate2
             textBoxCompHeight2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxCompHeight2.Location = new System.Drawing.Point(115, 150);
             textBoxCompHeight2.Name = "textBoxCompHeight2";
-            textBoxCompHeight2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxCompHeight2.Size = new System.Drawing.Size(100, 22);
             textBoxCompHeight2.TabIndex = 26;
             textBoxCompHeight2.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1366,7 +1366,7 @@ namespace SpringCalculate2
             textBoxCompHeight1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxCompHeight1.Location = new System.Drawing.Point(115, 115);
             textBoxCompHeight1.Name = "textBoxCompHeight1";
-            textBoxCompHeight1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxCompHeight1.Size = new System.Drawing.Size(100, 22);
             textBoxCompHeight1.TabIndex = 19;
             textBoxCompHeight1.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1394,7 +1394,7 @@ namespace SpringCalculate2
             labelCompHeiHfPD2.Location = new System.Drawing.Point(465, 52);
             labelCompHeiHfPD2.Name = "labelCompHeiHfPD2";
             labelCompHeiHfPD2.Size = new System.Drawing.Size(29, 12);
-            labelCompHeiHfPD2.TabIndex = mListCountMin;
+            labelCompHeiHfPD2.TabIndex = 10;
             labelCompHeiHfPD2.Text = "以下";
             //
             // labelCompHeiHfPD1
@@ -1420,7 +1420,7 @@ namespace SpringCalculate2
             textBoxCompHfPDmax.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxCompHfPDmax.Location = new System.Drawing.Point(360, 45);
             textBoxCompHfPDmax.Name = "textBoxCompHfPDmax";
-            textBoxCompHfPDmax.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxCompHfPDmax.Size = new System.Drawing.Size(100, 22);
             textBoxCompHfPDmax.TabIndex = 9;
             textBoxCompHfPDmax.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1493,7 +1493,7 @@ namespace SpringCalculate2
             comboBoxCompShave2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxCompShave2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxCompShave2.FormattingEnabled = true;
-            comboBoxCompShave2.Location = new System.Drawing.Point(360, mListCountMin);
+            comboBoxCompShave2.Location = new System.Drawing.Point(360, 10);
             comboBoxCompShave2.Name = "comboBoxCompShave2";
             comboBoxCompShave2.Size = new System.Drawing.Size(60, 23);
             comboBoxCompShave2.TabIndex = 3;
@@ -1503,7 +1503,7 @@ namespace SpringCalculate2
             comboBoxCompShave1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxCompShave1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxCompShave1.FormattingEnabled = true;
-            comboBoxCompShave1.Location = new System.Drawing.Point(115, mListCountMin);
+            comboBoxCompShave1.Location = new System.Drawing.Point(115, 10);
             comboBoxCompShave1.Name = "comboBoxCompShave1";
             comboBoxCompShave1.Size = new System.Drawing.Size(90, 23);
             comboBoxCompShave1.TabIndex = 1;
@@ -1575,7 +1575,7 @@ namespace SpringCalculate2
             comboBoxTorsCoilHeightF.FormattingEnabled = true;
             comboBoxTorsCoilHeightF.Location = new System.Drawing.Point(360, 80);
             comboBoxTorsCoilHeightF.Name = "comboBoxTorsCoilHeightF";
-            comboBoxTorsCoilHeightF.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxTorsCoilHeightF.Size = new System.Drawing.Size(100, 23);
             comboBoxTorsCoilHeightF.TabIndex = 14;
             comboBoxTorsCoilHeightF.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -1630,7 +1630,7 @@ namespace SpringCalculate2
             comboBoxTorsTorque2.FormattingEnabled = true;
             comboBoxTorsTorque2.Location = new System.Drawing.Point(360, 150);
             comboBoxTorsTorque2.Name = "comboBoxTorsTorque2";
-            comboBoxTorsTorque2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxTorsTorque2.Size = new System.Drawing.Size(100, 23);
             comboBoxTorsTorque2.TabIndex = 28;
             comboBoxTorsTorque2.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -1639,7 +1639,7 @@ namespace SpringCalculate2
             textBoxTorsAngle2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxTorsAngle2.Location = new System.Drawing.Point(115, 150);
             textBoxTorsAngle2.Name = "textBoxTorsAngle2";
-            textBoxTorsAngle2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxTorsAngle2.Size = new System.Drawing.Size(100, 22);
             textBoxTorsAngle2.TabIndex = 24;
             textBoxTorsAngle2.Validating += new System.ComponentModel.CancelEventHandler(textBox_NegativeNum_Validating);
             //
@@ -1685,7 +1685,7 @@ namespace SpringCalculate2
             comboBoxTorsTorque1.FormattingEnabled = true;
             comboBoxTorsTorque1.Location = new System.Drawing.Point(360, 115);
             comboBoxTorsTorque1.Name = "comboBoxTorsTorque1";
-            comboBoxTorsTorque1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 23);
+            comboBoxTorsTorque1.Size = new System.Drawing.Size(100, 23);
             comboBoxTorsTorque1.TabIndex = 21;
             comboBoxTorsTorque1.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
             //
@@ -1694,7 +1694,7 @@ namespace SpringCalculate2
             textBoxTorsAngle1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxTorsAngle1.Location = new System.Drawing.Point(115, 115);
             textBoxTorsAngle1.Name = "textBoxTorsAngle1";
-            textBoxTorsAngle1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxTorsAngle1.Size = new System.Drawing.Size(100, 22);
             textBoxTorsAngle1.TabIndex = 17;
             textBoxTorsAngle1.Validating += new System.ComponentModel.CancelEventHandler(textBox_NegativeNum_Validating);
             //
@@ -1730,7 +1730,7 @@ namespace SpringCalculate2
             textBoxTorsNa.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxTorsNa.Location = new System.Drawing.Point(115, 80);
             textBoxTorsNa.Name = "textBoxTorsNa";
-            textBoxTorsNa.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxTorsNa.Size = new System.Drawing.Size(100, 22);
             textBoxTorsNa.TabIndex = 12;
             textBoxTorsNa.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1740,7 +1740,7 @@ namespace SpringCalculate2
             labelTorsCoilHeight3.Location = new System.Drawing.Point(347, 52);
             labelTorsCoilHeight3.Name = "labelTorsCoilHeight3";
             labelTorsCoilHeight3.Size = new System.Drawing.Size(23, 12);
-            labelTorsCoilHeight3.TabIndex = mListCountMin;
+            labelTorsCoilHeight3.TabIndex = 10;
             labelTorsCoilHeight3.Text = "mm";
             //
             // labelTorsCoilHeight2
@@ -1757,7 +1757,7 @@ namespace SpringCalculate2
             labelTorsCoilHeight1.AutoSize = true;
             labelTorsCoilHeight1.Location = new System.Drawing.Point(8, 52);
             labelTorsCoilHeight1.Name = "labelTorsCoilHeight1";
-            labelTorsCoilHeight1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 12);
+            labelTorsCoilHeight1.Size = new System.Drawing.Size(100, 12);
             labelTorsCoilHeight1.TabIndex = 6;
             labelTorsCoilHeight1.Text = "コイル高さ範囲 (Hf)";
             //
@@ -1766,7 +1766,7 @@ namespace SpringCalculate2
             textBoxTorsCoilHeightMax.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxTorsCoilHeightMax.Location = new System.Drawing.Point(242, 45);
             textBoxTorsCoilHeightMax.Name = "textBoxTorsCoilHeightMax";
-            textBoxTorsCoilHeightMax.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxTorsCoilHeightMax.Size = new System.Drawing.Size(100, 22);
             textBoxTorsCoilHeightMax.TabIndex = 9;
             textBoxTorsCoilHeightMax.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1775,7 +1775,7 @@ namespace SpringCalculate2
             textBoxTorsCoilHeightMin.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             textBoxTorsCoilHeightMin.Location = new System.Drawing.Point(115, 45);
             textBoxTorsCoilHeightMin.Name = "textBoxTorsCoilHeightMin";
-            textBoxTorsCoilHeightMin.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxTorsCoilHeightMin.Size = new System.Drawing.Size(100, 22);
             textBoxTorsCoilHeightMin.TabIndex = 7;
             textBoxTorsCoilHeightMin.Validating += new System.ComponentModel.CancelEventHandler(textBox_Validating);
             //
@@ -1818,18 +1818,18 @@ namespace SpringCalculate2
             // textBoxTorsArmLength2
             //
             textBoxTorsArmLength2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            textBoxTorsArmLength2.Location = new System.Drawing.Point(360, mListCountMin);
+            textBoxTorsArmLength2.Location = new System.Drawing.Point(360, 10);
             textBoxTorsArmLength2.Name = "textBoxTorsArmLength2";
-            textBoxTorsArmLength2.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxTorsArmLength2.Size = new System.Drawing.Size(100, 22);
             textBoxTorsArmLength2.TabIndex = 4;
             textBoxTorsArmLength2.Validating += new System.ComponentModel.CancelEventHandler(textBox_Zero_Validating);
             //
             // textBoxTorsArmLength1
             //
             textBoxTorsArmLength1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            textBoxTorsArmLength1.Location = new System.Drawing.Point(115, mListCountMin);
+            textBoxTorsArmLength1.Location = new System.Drawing.Point(115, 10);
             textBoxTorsArmLength1.Name = "textBoxTorsArmLength1";
-            textBoxTorsArmLength1.Size = new System.Drawing.Size(mMaxCoilDiaRange, 22);
+            textBoxTorsArmLength1.Size = new System.Drawing.Size(100, 22);
             textBoxTorsArmLength1.TabIndex = 1;
             textBoxTorsArmLength1.Validating += new System.ComponentModel.CancelEventHandler(textBox_Zero_Validating);
             //
@@ -1859,7 +1859,7 @@ namespace SpringCalculate2
             // label1
             //
             label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(mListCountMin, 88);
+            label1.Location = new System.Drawing.Point(10, 88);
             label1.Name = "label1";
             label1.Size = new System.Drawing.Size(51, 12);
             label1.TabIndex = 3;
@@ -1883,7 +1883,7 @@ namespace SpringCalculate2
             comboBoxMateName.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxMateName.FormattingEnabled = true;
             comboBoxMateName.IntegralHeight = false;
-            comboBoxMateName.Location = new System.Drawing.Point(mListCountMin, 49);
+            comboBoxMateName.Location = new System.Drawing.Point(10, 49);
             comboBoxMateName.MaxDropDownItems = 20;
             comboBoxMateName.Name = "comboBoxMateName";
             comboBoxMateName.Size = new System.Drawing.Size(170, 23);
@@ -1896,7 +1896,7 @@ namespace SpringCalculate2
             comboBoxMateGroup.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             comboBoxMateGroup.FormattingEnabled = true;
             comboBoxMateGroup.IntegralHeight = false;
-            comboBoxMateGroup.Location = new System.Drawing.Point(mListCountMin, 17);
+            comboBoxMateGroup.Location = new System.Drawing.Point(10, 17);
             comboBoxMateGroup.MaxDropDownItems = 20;
             comboBoxMateGroup.Name = "comboBoxMateGroup";
             comboBoxMateGroup.Size = new System.Drawing.Size(170, 23);
@@ -1943,7 +1943,7 @@ namespace SpringCalculate2
             radioButtonList.AutoSize = true;
             radioButtonList.Checked = true;
             radioButtonList.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            radioButtonList.Location = new System.Drawing.Point(mListCountMin, 20);
+            radioButtonList.Location = new System.Drawing.Point(10, 20);
             radioButtonList.Name = "radioButtonList";
             radioButtonList.Size = new System.Drawing.Size(47, 16);
             radioButtonList.TabIndex = 0;

@@ -358,17 +358,17 @@ namespace SpringCalculate2
             {
                 // The undo history has five slots. Slots fill in order while the index is 0 to 4,
                 // and each push then moves the index on by one.
-                if ((prUndoIndex >= 0) && (prUndoIndex < 5))//5回までは順次バックアップ
+                if ((prUndoIndex >= 0) && (prUndoIndex < mBackupCount))//5回までは順次バックアップ
                 {
                     mBackupUndo[prUndoIndex].setValueRows(dgv);
                     mBackupUndo[prUndoIndex].setValueSortedColumn(mSortedColumn);
                     prUndoIndex += 1;
                 }
-                else if (prUndoIndex == 5)//6回目からは、1回ずつずれてバックアップ
+                else if (prUndoIndex == mBackupCount)//6回目からは、1回ずつずれてバックアップ
                 {
                     // Only the row array and the sort column are shifted down. The Backup objects
                     // keep their places in the array.
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < mBackupCount - 1; i++)
                     {
                         mBackupUndo[i].setValueRows(mBackupUndo[(i + 1)].getValueRows());
                         mBackupUndo[i].setValueSortedColumn(mBackupUndo[(i + 1)].getValueSortedColumn());
@@ -387,15 +387,15 @@ namespace SpringCalculate2
             {
                 // The redo history follows the same five-slot rule as the undo history: fill in
                 // order, then shift down once full.
-                if ((prRedoIndex >= 0) && (prRedoIndex < 5))//5回までは順次バックアップ
+                if ((prRedoIndex >= 0) && (prRedoIndex < mBackupCount))//5回までは順次バックアップ
                 {
                     mBackupRedo[prRedoIndex].setValueRows(dgv);
                     mBackupRedo[prRedoIndex].setValueSortedColumn(mSortedColumn);
                     prRedoIndex += 1;
                 }
-                else if (prRedoIndex == 5)//6回目からは、1回ずつずれてバックアップ
+                else if (prRedoIndex == mBackupCount)//6回目からは、1回ずつずれてバックアップ
                 {
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < mBackupCount - 1; i++)
                     {
                         mBackupRedo[i].setValueRows(mBackupRedo[(i + 1)].getValueRows());
                         mBackupRedo[i].setValueSortedColumn(mBackupRedo[(i + 1)].getValueSortedColumn());

@@ -131,13 +131,13 @@ namespace SpringCalculate2
             this.buttonRowInsert.Enabled = false;
             // Undo and redo each hold five Backup slots; both sets are rebuilt with fresh objects
             // so no step taken under the old column layout can be restored into the new one.
-            this.mBackupUndo = new Backup[5];
-            for (int i = 0; i < 5; i++)
+            this.mBackupUndo = new Backup[mBackupCount];
+            for (int i = 0; i < mBackupCount; i++)
             {
                 mBackupUndo[i] = new Backup();
             }
-            this.mBackupRedo = new Backup[5];
-            for (int i = 0; i < 5; i++)
+            this.mBackupRedo = new Backup[mBackupCount];
+            for (int i = 0; i < mBackupCount; i++)
             {
                 mBackupRedo[i] = new Backup();
             }
@@ -202,13 +202,13 @@ namespace SpringCalculate2
             this.buttonRowInsert.Enabled = false;
             // Same undo/redo reset as in setDataGridViewSprType, but the columns are kept, because
             // the spring type has not changed.
-            this.mBackupUndo = new Backup[5];
-            for (int i = 0; i < 5; i++)
+            this.mBackupUndo = new Backup[mBackupCount];
+            for (int i = 0; i < mBackupCount; i++)
             {
                 mBackupUndo[i] = new Backup();
             }
-            this.mBackupRedo = new Backup[5];
-            for (int i = 0; i < 5; i++)
+            this.mBackupRedo = new Backup[mBackupCount];
+            for (int i = 0; i < mBackupCount; i++)
             {
                 mBackupRedo[i] = new Backup();
             }
