@@ -623,8 +623,7 @@ namespace SpringCalculate2
             //----------
             if (prListMaxCount.ToString() != toolStripTextBoxListMaxCount.Text)
             {
-                bool tBool = listMaxCountCheck();
-                if (tBool == true)
+                if (listMaxCountCheck())
                 {
                     prListMaxCount = int.Parse(toolStripTextBoxListMaxCount.Text);
                 }

@@ -20,8 +20,8 @@ private const string mCalcuChartName = "spring_out.xml";
 private string mStyleSheetFolderPath;
 private string mCalcuChartPath;
 
-private string mApplicationPath = Application.StartupPath.ToString();
-private string mUserAppDataPath = Application.UserAppDataPath.ToString();
+private string mApplicationPath = Application.StartupPath;
+private string mUserAppDataPath = Application.UserAppDataPath;
 private string mOpenFileName = "";
 private bool mReadyFlag;
 private string mDefaultFolder = "";
