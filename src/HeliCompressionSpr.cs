@@ -469,7 +469,7 @@ namespace SpringCalculate2
             // j = 1 selects the first mode, so k is 0.5.
             int j = 1;
 
-            double k = j / (double)2;
+            double k = j / 2d;
             // mM is divided by 1000 here, while mass() uses it unscaled.
             mF = k * ((22.36 * MaterialDat.mDw) / (Math.PI * mNa * Math.Pow(mDa, 2))) * Math.Sqrt(MaterialDat.mG / (MaterialDat.mM / 1000));
         }

@@ -205,10 +205,10 @@ namespace SpringCalculate2
             {
                 // The 0.0005 margin makes a free length equal to the solid length fail. The
                 // message shows that bound to three decimals.
-                double mLfMin2 = this.calcuSolidLength() + 0.0005;
-                if (this.mLf <= mLfMin2)
+                double lfMin = this.calcuSolidLength() + 0.0005;
+                if (this.mLf <= lfMin)
                 {
-                    throw new ExceptionCalcu("指定の自由長さは密着巻以下になります。" + Environment.NewLine + "Lf >= " + mLfMin2.ToString("F3"));
+                    throw new ExceptionCalcu("指定の自由長さは密着巻以下になります。" + Environment.NewLine + "Lf >= " + lfMin.ToString("F3"));
                 }
             }
 
@@ -282,8 +282,7 @@ namespace SpringCalculate2
                 default:
                     throw new Exception("未確認のフック形状です。");
             }
-            double rtHooL = this.calcuParser(str, this.mNa);
-            return rtHooL;
+            return this.calcuParser(str, this.mNa);
         }
 
         private void freeLength()
@@ -307,8 +306,7 @@ namespace SpringCalculate2
         {
             // The solid length is also reused by freePitch as a reference. When Lf equals it, the
             // free pitch is exactly the wire diameter.
-            double rtLs = this.mHooL1 + this.mHooL2 + this.calcuParser(InputText.mOptCoilHs, this.mNa);
-            return rtLs;
+            return this.mHooL1 + this.mHooL2 + this.calcuParser(InputText.mOptCoilHs, this.mNa);
         }
 
         private void bendingDown()
@@ -319,9 +317,9 @@ namespace SpringCalculate2
 
         private void freePitch()
         {
-            double mLs = this.calcuSolidLength();
+            double solidLength = this.calcuSolidLength();
             // For example, Lf − Ls = 1.0 with Na = 5 and d = 0.8 gives a free pitch of 1.0.
-            mPitchf = (mLf - mLs) / mNa + MaterialDat.mDw;
+            mPitchf = (mLf - solidLength) / mNa + MaterialDat.mDw;
         }
 
         private void pitch()
@@ -357,25 +355,20 @@ namespace SpringCalculate2
         {
             // Load is rate times deflection plus the initial tension. Because of mPf, the spring
             // carries load even at zero deflection.
-            double mP1 = this.mK * this.mW1 + this.mPf;
-            double mP2 = this.mK * this.mW2 + this.mPf;
-            this.mP1 = mP1;
-            this.mP2 = mP2;
+            this.mP1 = this.mK * this.mW1 + this.mPf;
+            this.mP2 = this.mK * this.mW2 + this.mPf;
         }
 
         private void stressCorrectionFactor()
         {
             // Wahl factor. For example, C = 8 gives 31/28 + 0.0769, about 1.184.
-            double mTK = (4 * mC - 1) / (4 * mC - 4) + (0.615 / mC);
-            this.mTK = mTK;
+            this.mTK = (4 * mC - 1) / (4 * mC - 4) + (0.615 / mC);
         }
 
         private void shearingStress()
         {
-            double mT1 = 8 * mDa * mP1 / (Math.PI * Math.Pow(MaterialDat.mDw, 3));
-            this.mT1 = mT1;
-            double mT2 = 8 * mDa * mP2 / (Math.PI * Math.Pow(MaterialDat.mDw, 3));
-            this.mT2 = mT2;
+            this.mT1 = 8 * mDa * mP1 / (Math.PI * Math.Pow(MaterialDat.mDw, 3));
+            this.mT2 = 8 * mDa * mP2 / (Math.PI * Math.Pow(MaterialDat.mDw, 3));
 
             // With correction on, the stresses use the Wahl factor, so mTK must already be
             // computed.
@@ -395,8 +388,7 @@ namespace SpringCalculate2
         {
             // Pmax is the load at which the uncorrected stress equals the allowable stress. With
             // correction it is divided by mTK so the corrected stress matches instead.
-            double mPmax = Math.PI * Math.Pow(MaterialDat.mDw, 3) * MaterialDat.mTarsExte / (8 * mDa);
-            this.mPmax = mPmax;
+            this.mPmax = Math.PI * Math.Pow(MaterialDat.mDw, 3) * MaterialDat.mTarsExte / (8 * mDa);
 
             if (mTCorr)
             {
@@ -404,8 +396,7 @@ namespace SpringCalculate2
             }
             // Deflection to Pmax counts only the load above the initial tension, so it can be
             // negative when mPf exceeds Pmax.
-            double mWmax = (8 * mNa * Math.Pow(mDa, 3) * (this.mPmax - mPf) / (MaterialDat.mG * Math.Pow(MaterialDat.mDw, 4)));
-            this.mWmax = mWmax;
+            this.mWmax = (8 * mNa * Math.Pow(mDa, 3) * (this.mPmax - mPf) / (MaterialDat.mG * Math.Pow(MaterialDat.mDw, 4)));
             this.mLmax = mLf + mWmax;
             // mPitchm is the pitch at the maximum deflection, used by the optional pitch check.
             this.mPitchm = mWmax / mNa + mPitchf;
@@ -422,13 +413,11 @@ namespace SpringCalculate2
             double numHook1 = this.calcuHooN(mHooName1, mHooL1);
             double numHook2 = this.calcuHooN(mHooName2, mHooL2);
 
-            double mDw2 = MaterialDat.mDw / 2;
+            double r = MaterialDat.mDw / 2;
             // Wire length is π·D per coil over active coils plus hook equivalents, times the
             // cross-section π(d/2)² and mM.
-            double rtMass = Math.PI * this.mDa * (this.mNa + numHook1 + numHook2)
-                                            * Math.PI * Math.Pow(mDw2, 2) * MaterialDat.mM;
-
-            this.mMass = rtMass;
+            this.mMass = Math.PI * this.mDa * (this.mNa + numHook1 + numHook2)
+                                            * Math.PI * Math.Pow(r, 2) * MaterialDat.mM;
         }
 
         private double calcuHooN(string hooName, double hooLength)
@@ -467,11 +456,9 @@ namespace SpringCalculate2
         {
             int calcuMode = 1;                          //1.固有振動1次の振動数　2.固有振動の高次次数
             // Mode 1 gives a ratio of 0.5, which multiplies the base frequency formula.
-            double mNqRatio = calcuMode / 2d;           //1.固有振動数比
-            double mF = mNqRatio * (22.36 * MaterialDat.mDw) / (Math.PI * mNa * Math.Pow(mDa, 2))
+            double nqRatio = calcuMode / 2d;            //1.固有振動数比
+            this.mF = nqRatio * (22.36 * MaterialDat.mDw) / (Math.PI * mNa * Math.Pow(mDa, 2))
                                                        * Math.Sqrt(MaterialDat.mG / (MaterialDat.mM / 1000));//単位質量変換
-
-            this.mF = mF;
         }
 
         private void addList(int index)

@@ -260,7 +260,7 @@ namespace SpringCalculate2
             try {
                 // double.Parse uses the current culture. Zero, negatives, blanks and non-numbers
                 // are all refused.
-                if (double.Parse(ChkString) <= (double)0) {
+                if (double.Parse(ChkString) <= 0) {
                     rc = false;
                     MessageBox.Show("数値 > 0 が要件です。",
                            "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -285,7 +285,7 @@ namespace SpringCalculate2
             try {
                 // This check allows whole numbers only. For example, "3.5" fails int.Parse and is
                 // reported as not an integer.
-                if (int.Parse(ChkString) <= (int)0) {
+                if (int.Parse(ChkString) <= 0) {
                     rc = false;
                     MessageBox.Show("数値 > 0 が要件です。",
                            "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -325,11 +325,11 @@ namespace SpringCalculate2
                 TestValue = double.Parse(ChkString);
                 // The allowed range is greater than 0 and at most 360. For example, 360 passes and
                 // 360.1 is refused.
-                if (TestValue <= (double)0) {
+                if (TestValue <= 0) {
                     rc = false;
                     MessageBox.Show("数値 > 0 が要件です。",
                            "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                } else if (TestValue > (double)360) {
+                } else if (TestValue > 360) {
                     rc = false;
                     MessageBox.Show("数値 <= 360 が要件です。",
                            "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
