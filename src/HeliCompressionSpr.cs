@@ -105,7 +105,7 @@ namespace SpringCalculate2
                 _dia = double.Parse((string)MaterialGro.mDataTableMateDia.Rows[i]["dia"]);
                 _tensileStrength = (double)MaterialGro.mDataTableMateDia.Rows[i]["tensileStrength"];
                 // 材料パラメータをセットする
-                MaterialDat.setValue2(_dia, _tensileStrength);
+                MaterialDat.setDiameterValue(_dia, _tensileStrength);
 
                 //#######ループ処理-コイル径---------------------------
                 for (mDc = InputText.mDcMin; mDc <= (InputText.mDcMax + 0.00001); mDc += InputText.mDcStep)

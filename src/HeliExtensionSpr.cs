@@ -77,7 +77,7 @@ namespace SpringCalculate2
             {
                 dia = double.Parse((string)MaterialGro.mDataTableMateDia.Rows[row]["dia"]);
                 tS = (double)MaterialGro.mDataTableMateDia.Rows[row]["tensileStrength"];
-                MaterialDat.setValue2(dia, tS);
+                MaterialDat.setDiameterValue(dia, tS);
 
                 // mDc is reset for each wire row, because coilDiameter and springIndex derive the
                 // other diameters and the index from it.

@@ -114,7 +114,7 @@ namespace SpringCalculate2
         //
         double tensileStrength = (double)MaterialGro.mDataTableMateDia.Rows[k]["tensileStrength"]; //[引張強さ]
         //ばね特性値をセットする
-        MaterialDat.setValue2(pmatediacal, tensileStrength);
+        MaterialDat.setDiameterValue(pmatediacal, tensileStrength);
 
         // The small allowance lets the last step reach mDcMax even though repeated floating-point
         // addition drifts. For example, 0.1 added ten times to 1.0 can end slightly above 2.0.

@@ -1,8 +1,8 @@
 namespace SpringCalculate2
 {
   /// <summary>
-  /// Material properties shared by all calculators. setValue1 sets the fixed material constants,
-  /// and setValue2 must follow it because it multiplies mPF by mAtsc and mAbsc.
+  /// Material properties shared by all calculators. setMaterialValue sets the fixed material
+  /// constants, and setDiameterValue must follow it because it multiplies mPF by mAtsc and mAbsc.
   /// </summary>
   static class MaterialDat
   {
@@ -25,7 +25,7 @@ namespace SpringCalculate2
     internal static double mTabs = 0;  //疲労強度
 
     //
-    internal static void setValue1(string group, string name, double g, double e, double atsc, double absc, double m)
+    internal static void setMaterialValue(string group, string name, double g, double e, double atsc, double absc, double m)
     {
       mGroup = group;
       mName = name;
@@ -41,7 +41,7 @@ namespace SpringCalculate2
     // </summary>
     // <param name="dw">材料直径</param>
     // <param name="pf">引張強さ</param>
-    internal static void setValue2(double dw, double pf)
+    internal static void setDiameterValue(double dw, double pf)
     {
       mDw = dw;
       mPF = pf;

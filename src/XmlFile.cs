@@ -683,7 +683,7 @@ namespace SpringCalculate2 {
             makeDataTableOption();
             DataRow row = mDataTableOption.NewRow();
 
-            string enumName = "";
+            string elementName = "";
             string value = "";
             int colIndex = 0;       // mDataTableOption用col配列のインデックス
             int hitCount = 0;
@@ -691,9 +691,9 @@ namespace SpringCalculate2 {
 
             while (mReader.Read()) {
                 if (mReader.NodeType == XmlNodeType.Element) {
-                    enumName = mReader.LocalName;                                       // init時
+                    elementName = mReader.LocalName;                                       // init時
                     for (int i = 0; i < mOptionNames.Length; i++) {
-                        if (enumName == mOptionNames[i]) {
+                        if (elementName == mOptionNames[i]) {
                             colIndex = i;
                             hitCount++;
                             hitFlg = true;          // 要素名がcolと適合した場合にこの変数がtrueになる
@@ -727,7 +727,7 @@ namespace SpringCalculate2 {
             string ret = "";
 
             DataRow row = mDataTableMain.NewRow();
-            string enumName = "";
+            string elementName = "";
             string value = "";
             int colIndex = 0;       // mDataTableMain用col配列のインデックス
             int hitCount = 0;
@@ -735,9 +735,9 @@ namespace SpringCalculate2 {
 
             while (mReader.Read()) {
                 if (mReader.NodeType == XmlNodeType.Element) {
-                    enumName = mReader.LocalName;                                       // init時
+                    elementName = mReader.LocalName;                                       // init時
                     for (int i = 0; i < mMainNames.Length; i++) {
-                        if (enumName == mMainNames[i]) {
+                        if (elementName == mMainNames[i]) {
                             colIndex = i;
                             hitCount++;
                             hitFlg = true;          // 要素名がcolと適合した場合にこの変数がtrueになる
@@ -788,7 +788,7 @@ namespace SpringCalculate2 {
 
 
             DataRow row = mDataTableTab.NewRow();
-            string enumName = "";
+            string elementName = "";
             string value = "";
             int colIndex = 0;       // mDataTableTab用col配列のインデックス
             int hitCount = 0;
@@ -796,9 +796,9 @@ namespace SpringCalculate2 {
 
             while (mReader.Read()) {
                 if (mReader.NodeType == XmlNodeType.Element) {
-                    enumName = mReader.LocalName;                                       // init時
+                    elementName = mReader.LocalName;                                       // init時
                     for (int i = 0; i < tabNames.Length; i++) {
-                        if (enumName == tabNames[i]) {
+                        if (elementName == tabNames[i]) {
                             colIndex = i;
                             hitCount++;
                             hitFlg = true;          // 要素名がcolと適合した場合にこの変数がtrueになる
@@ -838,7 +838,7 @@ namespace SpringCalculate2 {
 
             int nListNames = listNames.GetLength(0);
             DataRow row = mDataTableList.NewRow();
-            string enumName = "";
+            string elementName = "";
             string value = "";
             int colIndex = 0;       // mDataTableList用col配列のインデックス
             int hitCount = 0;
@@ -846,9 +846,9 @@ namespace SpringCalculate2 {
 
             while (mReader.Read()) {
                 if (mReader.NodeType == XmlNodeType.Element) {
-                    enumName = mReader.LocalName;                                       // init時
+                    elementName = mReader.LocalName;                                       // init時
                     for (int i = 0; i < nListNames; i++) {
-                        if (enumName == listNames[i, 0]) {
+                        if (elementName == listNames[i, 0]) {
                             colIndex = i;
                             hitCount++;
                             hitFlg = true;          // 要素名がcolと適合した場合にこの変数がtrueになる

@@ -102,10 +102,10 @@ namespace SpringCalculate2
             string dia = (string)MaterialGro.mDataTableMateDia.Rows[diNo]["dia"];
             double tensileStrength = (double)MaterialGro.mDataTableMateDia.Rows[diNo]["tensileStrength"];
 
-            MaterialDat.setValue1(groupName, materialName, G, E, ATSC, ABSC, m);
+            MaterialDat.setMaterialValue(groupName, materialName, G, E, ATSC, ABSC, m);
             // The wire diameter and tensile strength are only set in single mode, because list
             // mode covers a range of sizes.
-            if (!prListMode) { MaterialDat.setValue2(double.Parse(dia), tensileStrength); }
+            if (!prListMode) { MaterialDat.setDiameterValue(double.Parse(dia), tensileStrength); }
 
         }//setMaterialData
 
